@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Style : MonoBehaviour {
+	
+	public GUIStyle defaultCursorStyle;
+	public GUIStyle activeCursorStyle;
+}
