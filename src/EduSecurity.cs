@@ -169,7 +169,7 @@ public class EduSecurity : MonoBehaviour {
 	}
 	
 	public string GenerateHash(string msg){
-		MD5 md5 = MD5.Create();		
+		System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();		
 		byte[] hash = md5.ComputeHash(Encoding.ASCII.GetBytes(msg));		
 		StringBuilder builder = new StringBuilder();
 		for(int i=0;i<hash.Length;i++)
@@ -181,7 +181,7 @@ public class EduSecurity : MonoBehaviour {
 	}
 	
 	public string GenerateHash(byte[] msg){
-		MD5 md5 = MD5.Create();		
+		System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();		
 		byte[] hash = md5.ComputeHash(msg);		
 		StringBuilder builder = new StringBuilder();
 		for(int i=0;i<hash.Length;i++)

@@ -1,0 +1,82 @@
+// Stand-in for UnityEngine's WWW and WWWForm. File paths and file:// URLs read the file; http(s) goes
+// through HttpClient in the background (GET, or a form POST). Environment variable GAME_HOSTS, e.g.
+// "host1=127.0.0.1:8080,host2=127.0.0.1:9000", sends requests for those host names to those addresses.
+// Simulated frames do not wait on the network: isDone waits (up to the 10 s timeout) for the answer.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+	public sealed class WWWForm
+	{
+		internal readonly List<KeyValuePair<string, string>> m_fields = new List<KeyValuePair<string, string>>();
+		public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
+		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+	}
+
+	public sealed class WWW : IDisposable
+	{
+		static readonly HttpClient s_http = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+		readonly Task m_task;
+		byte[] m_bytes = new byte[0];
+		string m_error;
+		public string url { get; private set; }
+
+		public WWW(string url) : this(url, null) { }
+		public WWW(string url, WWWForm form)
+		{
+			this.url = url;
+			if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+			{
+				m_task = Task.Run(() => Fetch(MapHost(url), form));
+				return;
+			}
+			string path = url;
+			if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+			{
+				try { path = new Uri(url).LocalPath; } catch (Exception) { path = url.Substring(7); }
+			}
+			try { m_bytes = File.ReadAllBytes(path); }
+			catch (Exception) { m_error = "Couldn't open file " + path; }
+		}
+
+		async Task Fetch(string target, WWWForm form)
+		{
+			try
+			{
+				HttpResponseMessage r = form == null ? await s_http.GetAsync(target)
+					: await s_http.PostAsync(target, new FormUrlEncodedContent(form.m_fields));
+				m_bytes = await r.Content.ReadAsByteArrayAsync();
+				if (!r.IsSuccessStatusCode) m_error = (int)r.StatusCode + " " + r.ReasonPhrase;
+			}
+			catch (Exception e) { m_error = e is TaskCanceledException ? "Request timeout" : e.Message; }
+		}
+
+		static string MapHost(string url)
+		{
+			string map = Environment.GetEnvironmentVariable("GAME_HOSTS");
+			if (string.IsNullOrEmpty(map)) return url;
+			UriBuilder b = new UriBuilder(url);
+			foreach (string entry in map.Split(','))
+			{
+				string[] kv = entry.Split('=');
+				if (kv.Length != 2 || !string.Equals(kv[0].Trim(), b.Host, StringComparison.OrdinalIgnoreCase)) continue;
+				string[] hp = kv[1].Trim().Split(':');
+				b.Host = hp[0];
+				if (hp.Length > 1) b.Port = int.Parse(hp[1]);
+				return b.Uri.ToString();
+			}
+			return url;
+		}
+
+		public bool isDone { get { return m_task == null || m_task.Wait(TimeSpan.FromSeconds(15)); } }
+		public string error { get { return isDone ? m_error : null; } }
+		public byte[] bytes { get { return isDone ? m_bytes : new byte[0]; } }
+		public string text { get { return isDone ? Encoding.UTF8.GetString(m_bytes) : ""; } }
+		public void Dispose() { }
+	}
+}
