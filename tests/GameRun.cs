@@ -15,26 +15,32 @@ public class GameRun : IDisposable
 	public readonly List<string> Lines = new List<string>();
 	readonly string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 
+	// The game's static fields as a new process has them, kept before any test runs.
+	static readonly List<KeyValuePair<FieldInfo, object>> fresh = new List<KeyValuePair<FieldInfo, object>>();
+
+	static GameRun()
+	{
+		foreach (Type t in typeof(GlobalDefines).Assembly.GetTypes())
+		{
+			if (t.Namespace != null || t.IsGenericTypeDefinition || t.IsDefined(typeof(StandInAttribute), false)) continue;
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				if (!f.IsLiteral && !f.IsInitOnly && !f.FieldType.IsSubclassOf(typeof(Delegate)))
+					fresh.Add(new KeyValuePair<FieldInfo, object>(f, f.GetValue(null)));
+		}
+	}
+
 	public GameRun()
 	{
 		Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
 		Environment.SetEnvironmentVariable("GAME_SEED", "1");
 		Engine.Reset();
-		foreach (Type t in typeof(GlobalDefines).Assembly.GetTypes())
-			if (t.Namespace == null && !t.IsGenericTypeDefinition && !t.IsDefined(typeof(StandInAttribute), false))
-				ResetStatics(t);
+		// An empty collection is made anew, since the last run may have filled it.
+		foreach (KeyValuePair<FieldInfo, object> f in fresh)
+			f.Key.SetValue(null, f.Value is System.Collections.ICollection && ((System.Collections.ICollection)f.Value).Count == 0 ? Activator.CreateInstance(f.Value.GetType()) : f.Value);
 		AndroidInAppPurchaseManager.OwnedProducts.Clear();
 		Engine.Output = Lines.Add;
 		Scenes.Register();
-	}
-
-	// Static fields back to the values a new process gives them.
-	static void ResetStatics(Type t)
-	{
-		foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-			if (!f.IsLiteral && !f.IsInitOnly && !f.FieldType.IsSubclassOf(typeof(Delegate)))
-				f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-		if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
 	}
 
 	public GameRun Start(string scene = Player.FirstScene)

@@ -26,6 +26,6 @@ public static class AdMobAndroid
 
 public class AdMobAndroidManager
 {
-	// Never raised: no interstitial is ever shown, so none is dismissed.
-	public static event Action interstitialDismissingScreenEvent;
+	// Never raised: no interstitial is ever shown, so none is dismissed and no handler is kept.
+	public static event Action interstitialDismissingScreenEvent { add { } remove { } }
 }

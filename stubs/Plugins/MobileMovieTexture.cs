@@ -2,7 +2,7 @@
 // plays as a blank placeholder for PlaceholderSeconds of game time, then raises onFinished.
 using UnityEngine;
 
-public class MobileMovieTexture : MonoBehaviour
+public class MobileMovieTexture : MonoBehaviour, IScreenItem
 {
 	public delegate void OnFinished(MobileMovieTexture sender);
 	public event OnFinished onFinished;
@@ -48,6 +48,11 @@ public class MobileMovieTexture : MonoBehaviour
 		played += Time.deltaTime;
 		if (played >= PlaceholderSeconds)
 			Finish();
+	}
+
+	public string ScreenLine()
+	{
+		return playing ? "[movie] " + name + ": " + path + (pause ? " (paused)" : " (blank placeholder)") : null;
 	}
 
 	void Finish()

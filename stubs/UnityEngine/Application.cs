@@ -79,7 +79,7 @@ namespace UnityEngine
 			if (cb == null || s_inCallback) return;
 			s_inCallback = true;
 			try { cb(text, stack ?? Environment.StackTrace, type); }
-			catch (Exception) { }
+			catch (Exception e) { Engine.Trace("exception", e.GetType().Name + ": " + e.Message); }
 			finally { s_inCallback = false; }
 		}
 	}
