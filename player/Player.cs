@@ -52,7 +52,7 @@ public static class Player
 	static void Click(string name)
 	{
 		GameObject go = GameObject.Find(name);
-		
+		if (go != null && UIManager.Tap(go)) { Engine.Run(0.1f); return; }
 		Engine.Step();
 		if (!Engine.HasGuiButton(name)) { Engine.Trace("player", "nothing to click named " + name); return; }
 		Engine.ClickGui(name);
@@ -62,7 +62,7 @@ public static class Player
 	static void Drag(string item, string target)
 	{
 		GameObject a = GameObject.Find(item), b = GameObject.Find(target);
-		if (a == null || b == null ) { Engine.Trace("player", "cannot drag " + item + " to " + target); return; }
-		Engine.Run(0.1f);
+		if (a == null || b == null || !UIManager.DragDrop(a, b)) { Engine.Trace("player", "cannot drag " + item + " to " + target); return; }
+		Engine.Run(0.3f);
 	}
 }

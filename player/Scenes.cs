@@ -8,11 +8,22 @@ public static partial class Scenes
 	public static void Register()
 	{
 		Engine.Scenes["Logo"] = new SceneDef { Build = Logo };
+		SceneDef loading = new SceneDef { Build = () => Add<LoadingScript>("LoadingScript") };
+		loading.Sizes["LoadingSprite"] = 1;
+		Engine.Scenes["loading"] = loading;
 	}
 
 	static T Add<T>(string name) where T : Component
 	{
 		return new GameObject(name).AddComponent<T>();
+	}
+
+	// Placeholder anim codes of these names (scene data): four blank frames, 0.1 s each, not looping.
+	public static T Codes<T>(T button, params string[] names) where T : UIButtonMaxi
+	{
+		if (button.AnimasiAnimCode == null) button.AnimasiAnimCode = new System.Collections.Generic.List<AnimCodeCls>();
+		foreach (string n in names) button.AnimasiAnimCode.Add(new AnimCodeCls { name = n, animCode = "1,2,3,4", delay = 0.1f });
+		return button;
 	}
 
 	// The intro: movielogo with its PlayMovie and MobileMovieTexture objects.

@@ -1,0 +1,8 @@
+// Stand-in for Ex2D's exSprite: a picture, nothing more; on `screen` it is `sprite OBJ`.
+using UnityEngine;
+
+[StandIn]
+public class exSprite : MonoBehaviour, IScreenItem
+{
+	public string ScreenLine() { return enabled ? "sprite " + name : null; }
+}
