@@ -11,6 +11,8 @@ public static partial class Scenes
 		SceneDef loading = new SceneDef { Build = () => Add<LoadingScript>("LoadingScript") };
 		loading.Sizes["LoadingSprite"] = 1;
 		Engine.Scenes["loading"] = loading;
+		RegisterMenu();
+		RegisterComponents();
 	}
 
 	static T Add<T>(string name) where T : Component

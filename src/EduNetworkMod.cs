@@ -105,6 +105,7 @@ public class EduNetworkMod : MonoBehaviour{
 			if(AutoQTask.Count>0 && WelrenoWWW == null && CurrentTask == null)
 			{
 				CurrentTask = AutoQTask.Dequeue();
+				isRequestCancelled = false;
 				StartCoroutine(CurrentTask);
 			}
 		}
