@@ -12,12 +12,21 @@ public static partial class Scenes
 		loading.Sizes["LoadingSprite"] = 1;
 		Engine.Scenes["loading"] = loading;
 		RegisterMenu();
+		RegisterSubMenu();
 		RegisterComponents();
 	}
 
 	static T Add<T>(string name) where T : Component
 	{
 		return new GameObject(name).AddComponent<T>();
+	}
+
+	// An audio source with a blank clip of its own name, as placeholders have.
+	static AudioSource Sound(string name)
+	{
+		AudioSource source = Add<AudioSource>(name);
+		source.clip = new AudioClip(name, 1f);
+		return source;
 	}
 
 	// Placeholder anim codes of these names (scene data): four blank frames, 0.1 s each, not looping.

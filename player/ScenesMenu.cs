@@ -24,7 +24,7 @@ public static partial class Scenes
 		AutoRun menu = Add<AutoRun>("AutoRun");
 		for (int i = 0; i < menu.tombol.Length; i++)
 			menu.tombol[i] = Add<UIButton>("tombol[" + i + "]");
-		menu.tombol[3].soundOnClick = Add<AudioSource>("soundOnClick");
+		menu.tombol[3].soundOnClick = Sound("soundOnClick");
 	}
 
 	// A name of the credits waits below the screen until it rises.

@@ -10,7 +10,7 @@ public class MenuTests
 		using (GameRun run = new GameRun().Start("AutoRun"))
 		{
 			run.Do("wait 3", "click BtnLangIndo", "wait 1", "click btnEng", "wait 1");
-			run.InOrder("[hide] BtnLangIndo", "[show] BtnLangEng", "[hide] tombol0", "[show] tombol4", "[hide] tombol1", "[show] tombol5");
+			run.InOrder("[audio] soundOnClick: soundOnClick", "[hide] BtnLangIndo", "[show] BtnLangEng", "[hide] tombol0", "[show] tombol4", "[hide] tombol1", "[show] tombol5");
 			Assert.Null(GameObject.Find("Pilih Bahasa"));
 			Assert.Equal("Eng", PlayerPrefs.GetString("Language"));
 		}

@@ -66,8 +66,13 @@ namespace UnityEngine
 			{
 				try { root = builder(); }
 				catch (Exception e) { Debug.LogException(e is TargetInvocationException && e.InnerException != null ? e.InnerException : e); }
+				int built = ctx.objects.Count;
 				if (fill)
 					for (int i = 0; i < ctx.objects.Count; i++) Fill(ctx.objects[i], ctx);
+				// A prefab's placeholders are its children, so they go with it.
+				if (root != null)
+					for (int i = built; i < ctx.objects.Count; i++)
+						if (ctx.objects[i].transform.m_parent == null) ctx.objects[i].transform.parent = root.transform;
 				if (beforeAwake != null && root != null) beforeAwake(root);
 				s_ctx = saved;
 				if (!template)
