@@ -31,7 +31,7 @@ public static class Player
 		switch (w[0])
 		{
 			case "click": Click(line.Trim().Substring(5).Trim()); break;
-			case "drag": Drag(w[1], w[2]); break;
+			case "drag": Drag(w); break;
 			case "press": Input.SetMouse(Point(w)); Input.SetButton(true); Engine.Step(); break;
 			case "move": Input.SetMouse(Point(w)); Engine.Step(); break;
 			case "release": Input.SetButton(false); Engine.Step(); break;
@@ -59,10 +59,16 @@ public static class Player
 		Engine.Step();
 	}
 
-	static void Drag(string item, string target)
+	// Names may hold spaces ("makanan kiri"): the first split of the words that names two objects.
+	static void Drag(string[] w)
 	{
-		GameObject a = GameObject.Find(item), b = GameObject.Find(target);
-		if (a == null || b == null || !UIManager.DragDrop(a, b)) { Engine.Trace("player", "cannot drag " + item + " to " + target); return; }
+		GameObject a = null, b = null;
+		for (int k = 2; k < w.Length && (a == null || b == null); k++)
+		{
+			a = GameObject.Find(string.Join(" ", w, 1, k - 1));
+			b = GameObject.Find(string.Join(" ", w, k, w.Length - k));
+		}
+		if (a == null || b == null || !UIManager.DragDrop(a, b)) { Engine.Trace("player", "cannot drag " + string.Join(" ", w, 1, w.Length - 1)); return; }
 		Engine.Run(0.3f);
 	}
 }

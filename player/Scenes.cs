@@ -14,6 +14,9 @@ public static partial class Scenes
 		RegisterMenu();
 		RegisterSubMenu();
 		RegisterComponents();
+		RegisterParkAndFood();
+		RegisterLetters();
+		RegisterAquariumAndMiniature();
 	}
 
 	static T Add<T>(string name) where T : Component

@@ -204,6 +204,7 @@ public class GAbjad : MonoBehaviour {
 					audioSourceSFX.Stop();
 					go_bobby.gotoAndStop(0);
 					StopCoroutine("CallIdle");
+					PlayComment("out",0);
 					urut=-5;
 					urutUI=5;
 				}

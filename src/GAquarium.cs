@@ -274,6 +274,9 @@ public class GAquarium : MonoBehaviour {
 		saveXIkan4 = -500;
 		statusIkan4 = "jalan";
 		kp4 = AnimatePosition.Do(myItem[11].gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan4, saveYIkan4,860), EZAnimation.linear,30,0,null, lagiIkan4);
+		saveXIkan5 = 530;
+		saveYIkan5 = 15;
+		kp5 = AnimatePosition.Do(myItem[12].gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan5, saveYIkan5,860), EZAnimation.linear,30,0,null, lagiIkan5);
 	}
 	
 	// Update is called once per frame

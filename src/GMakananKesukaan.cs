@@ -450,7 +450,7 @@ public class GMakananKesukaan : MonoBehaviour {
 	
 	void hewanIdle()
 	{
-		if(!myHewan.IsAnimating())
+		if(!myHewan.GetComponentInChildren<PackedSprite>().IsAnimating())
 			myHewan.GetComponentInChildren<PackedSprite>().PlayAnim("idle");
 	}
 	

@@ -1382,7 +1382,7 @@ public class GMiniatur : MonoBehaviour {
     //2.1.1.4
     private void traficLight()
     {
-        CancelInvoke();
+        CancelInvoke("traficLight");
         idxWarnaLampu = (idxWarnaLampu % 4) + 1;
         for (int i = 0; i < 4; i++)
         {

@@ -121,8 +121,8 @@ public class GMusik : MonoBehaviour {
 						alatMusik[a].StopAnim();
 					}
 					CancelInvoke("gadaReaksi");
-					PlayComment("keluar",0);
 					ranKl = UnityEngine.Random.Range(1,3);
+					PlayComment("keluar",0);
 					if(gameLang == "Indo")
 					{
 						if(ranKl == 1)
