@@ -17,6 +17,7 @@ public static partial class Scenes
 		RegisterParkAndFood();
 		RegisterLetters();
 		RegisterAquariumAndMiniature();
+		RegisterFindAndColour();
 	}
 
 	static T Add<T>(string name) where T : Component

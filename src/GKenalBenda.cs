@@ -1696,7 +1696,7 @@ public class GKenalBenda : MonoBehaviour
 			}
 			else if (tipeKomen == "keluar")
 			{
-				soundIdx = Random.Range(41, 53);
+				soundIdx = Random.Range(51, 53);
 			}
 			else if (tipeKomen == "embel")
 			{
@@ -1862,7 +1862,7 @@ public class GKenalBenda : MonoBehaviour
 		{
 			if (komentar_GKenalBenda.isPlaying)
 			{
-				if (komenSekarang == "penjelasan" || komenSekarang == "salah" || komenSekarang == "benar" || komenSekarang == "selesai" || komenSekarang == "semangat" || komenSekarang == "gadaReaksi" || komenSekarang == "keluar")
+				if (komenSekarang == "penjelasan" || komenSekarang == "salah" || komenSekarang == "benar" || komenSekarang == "selesai" || komenSekarang == "semangat" || komenSekarang == "takReaksi" || komenSekarang == "keluar")
 				{
 					komentar_GKenalBenda.Stop();
 				}
