@@ -48,10 +48,13 @@ public static class Player
 		return new Vector3(float.Parse(w[1], CultureInfo.InvariantCulture), float.Parse(w[2], CultureInfo.InvariantCulture), 0f);
 	}
 
-	// A tap on the EZ GUI control named so, else on the IMGUI button with that label.
+	// A tap on the EZ GUI control named so (a finger reaches only what is on the screen), else on the
+	// IMGUI button with that label.
 	static void Click(string name)
 	{
 		GameObject go = GameObject.Find(name);
+		Vector3 at = go != null ? go.transform.position : Vector3.zero;
+		if (Mathf.Abs(at.x) > Screen.width / 2f || Mathf.Abs(at.y) > Screen.height / 2f) { Engine.Trace("player", name + " is off the screen"); return; }
 		if (go != null && UIManager.Tap(go)) { Engine.Run(0.1f); return; }
 		Engine.Step();
 		if (!Engine.HasGuiButton(name)) { Engine.Trace("player", "nothing to click named " + name); return; }
