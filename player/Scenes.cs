@@ -33,6 +33,14 @@ public static partial class Scenes
 		return source;
 	}
 
+	// The music object: its BGM on its own AudioSource (the clip list sized by the scene).
+	static BGM MusicBgm(string name)
+	{
+		BGM b = Add<BGM>(name);
+		b.audioSource = b.gameObject.AddComponent<AudioSource>();
+		return b;
+	}
+
 	// Placeholder anim codes of these names (scene data): four blank frames, 0.1 s each, not looping.
 	public static T Codes<T>(T button, params string[] names) where T : UIButtonMaxi
 	{

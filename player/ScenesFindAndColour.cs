@@ -18,8 +18,7 @@ public static partial class Scenes
 	static void KenalBenda()
 	{
 		GKenalBenda game = Add<GKenalBenda>("GKenalBenda");
-		game.bgm_GKenalBenda = Add<BGM>("bgm_GKenalBenda");
-		game.bgm_GKenalBenda.audioSource = game.bgm_GKenalBenda.gameObject.AddComponent<AudioSource>();
+		game.bgm_GKenalBenda = MusicBgm("bgm_GKenalBenda");
 		UIButtonMaxi[][] rooms = { game.objekLatar1, game.objekLatar2, game.objekLatar3, game.objekLatar4, game.objekLatar5 };
 		for (int r = 0; r < rooms.Length; r++)
 			for (int i = 0; i < rooms[r].Length; i++)

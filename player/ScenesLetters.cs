@@ -38,7 +38,7 @@ public static partial class Scenes
 			(g.animObjekEng[i] = Add<PackedSprite>("animObjekEng[" + i + "]")).Hide(true);
 			g.animAbjad[i].Hide(true);
 		}
-		foreach (string s in new[] { "AudioSourceComment", "AudioSourceSFX", "SFXKlik" }) ClipSource(s);
+		foreach (string s in new[] { "AudioSourceComment", "AudioSourceSFX", "SFXKlik" }) Sound(s);
 		g.bgm_GAbjad = MusicBgm("bgm_GAbjad");
 	}
 
@@ -52,10 +52,10 @@ public static partial class Scenes
 		for (int i = 0; i < 4; i++)
 		{
 			(g.animRupa[i] = CodedMaxi("rupa" + i, "rupa")).transform.position = new Vector3(i % 2 == 0 ? -420f : 420f, i < 2 ? 250f : -150f, 0f);
-			ClipSource("audioSfxRupa" + i);
+			Sound("audioSfxRupa" + i);
 		}
-		foreach (string s in new[] { "audioSfxAngka", "audioSfxKlik", "audioSfxBenda" }) ClipSource(s);
-		g.audioSourceKomentar = ClipSource("audioComment");
+		foreach (string s in new[] { "audioSfxAngka", "audioSfxKlik", "audioSfxBenda" }) Sound(s);
+		g.audioSourceKomentar = Sound("audioComment");
 		// The slots for the counted objects are empty in the scene: nothing to show until they are made.
 		for (int i = 0; i < 10; i++) (g.objBenda[i] = Add<PackedSprite>("objBenda[" + i + "]")).Hide(true);
 		List<string> codes = new List<string>();
@@ -85,20 +85,5 @@ public static partial class Scenes
 	static UIButtonMaxi CodedMaxi(string name, params string[] codes)
 	{
 		return Codes(Add<UIButtonMaxi>(name), codes);
-	}
-
-	static AudioSource ClipSource(string name)
-	{
-		AudioSource a = Add<AudioSource>(name);
-		a.clip = new AudioClip(name, 1f);
-		return a;
-	}
-
-	// The music object: its BGM on its own AudioSource (the clip list sized by the scene).
-	static BGM MusicBgm(string name)
-	{
-		BGM b = Add<BGM>(name);
-		b.audioSource = b.gameObject.AddComponent<AudioSource>();
-		return b;
 	}
 }

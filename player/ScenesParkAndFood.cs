@@ -35,7 +35,7 @@ public static partial class Scenes
 				Add<PackedSprite>(s + "-" + p).Hide(true);
 		foreach (string a in new[] { "audioSfxAyunan", "audioSfxJungkatJungkit", "audioSfxLingkaran", "audioSfxLangkah", "audioSfxLompat",
 			"audioSfxLuncur", "audioSfxKuda", "audioSfxPasir", "audioKomentar" })
-			Add<AudioSource>(a).clip = new AudioClip(a, 1f);
+			Sound(a);
 	}
 
 	// Bobby aside (off the animal, so a food lands on the animal), with his codes bb106..bb116 in both languages.
