@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's WWW and WWWForm. File paths and file:// URLs read the file; http(s) goes
 // through HttpClient in the background (GET, or a form POST). Environment variable GAME_HOSTS, e.g.
-// "host1=127.0.0.1:8080,host2=127.0.0.1:9000", sends requests for those host names to those addresses.
+// "host1=127.0.0.1:8080,host2=127.0.0.1:9000", sends requests for those host names to those addresses;
+// any other host but loopback is not reached (the request fails as an unknown host would).
 // Simulated frames do not wait on the network: isDone waits (up to the 10 s timeout) for the answer.
 using System;
 using System.Collections.Generic;
@@ -32,7 +33,9 @@ namespace UnityEngine
 			this.url = url;
 			if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
 			{
-				m_task = Task.Run(() => Fetch(MapHost(url), form));
+				string target = MapHost(url);
+				if (target == null) m_error = "Couldn't resolve host " + new Uri(url).Host;
+				else m_task = Task.Run(() => Fetch(target, form));
 				return;
 			}
 			string path = url;
@@ -58,9 +61,9 @@ namespace UnityEngine
 
 		static string MapHost(string url)
 		{
-			string map = Environment.GetEnvironmentVariable("GAME_HOSTS");
-			if (string.IsNullOrEmpty(map)) return url;
+			string map = Environment.GetEnvironmentVariable("GAME_HOSTS") ?? "";
 			UriBuilder b = new UriBuilder(url);
+			if (b.Uri.IsLoopback) return url;
 			foreach (string entry in map.Split(','))
 			{
 				string[] kv = entry.Split('=');
@@ -70,7 +73,7 @@ namespace UnityEngine
 				if (hp.Length > 1) b.Port = int.Parse(hp[1]);
 				return b.Uri.ToString();
 			}
-			return url;
+			return null;
 		}
 
 		public bool isDone { get { return m_task == null || m_task.Wait(TimeSpan.FromSeconds(15)); } }
