@@ -17,7 +17,6 @@ namespace UnityEngine
 	{
 		public delegate void LogCallback(string condition, string stackTrace, LogType type);
 		internal static LogCallback s_logCallback;
-		internal static string s_loadedLevelName = "";
 
 		// A desktop player: the branches for Android and iPhone stay off.
 		public static RuntimePlatform platform
@@ -27,7 +26,6 @@ namespace UnityEngine
 		public static bool isEditor { get { return false; } }
 		public static bool isPlaying { get { return true; } }
 		public static bool runInBackground { get; set; }
-		public static string loadedLevelName { get { return s_loadedLevelName; } }
 
 		// Environment variable GAME_DATA_PATH, else a folder under the user's local application data.
 		public static string persistentDataPath
@@ -87,12 +85,11 @@ namespace UnityEngine
 	// Simulated time: Engine.Step advances it by Engine.FrameStep; game time is scaled by timeScale.
 	public sealed class Time
 	{
-		internal static float s_time, s_deltaTime, s_realtime, s_timeScale = 1f;
+		internal static float s_time, s_deltaTime, s_timeScale = 1f;
 		internal static int s_frameCount;
 		public static float time { get { return s_time; } }
 		public static float deltaTime { get { return s_deltaTime; } }
 		public static float timeScale { get { return s_timeScale; } set { s_timeScale = value < 0 ? 0 : value; } }
-		public static float realtimeSinceStartup { get { return s_realtime; } }
 		public static int frameCount { get { return s_frameCount; } }
 	}
 

@@ -52,7 +52,6 @@ namespace UnityEngine
 		{
 			get { return s_objects.FindAll(go => !go.m_destroyed); }
 		}
-		public static GameObject FindAny(string name) { return Find(name, false); }
 		internal static GameObject Find(string name, bool activeOnly)
 		{
 			foreach (GameObject go in s_objects)
@@ -68,11 +67,11 @@ namespace UnityEngine
 			s_destroyNow.Clear(); s_destroyLater.Clear(); s_loaded.Clear(); s_touching.Clear();
 			s_pendingLoad = null; s_sceneSizes = null; s_ctx = null; s_building = 0; s_quitSent = false; QuitRequested = false;
 			s_gameTime = s_audioTime = 0;
-			Time.s_time = Time.s_deltaTime = Time.s_realtime = 0; Time.s_timeScale = 1f; Time.s_frameCount = 0;
+			Time.s_time = Time.s_deltaTime = 0; Time.s_timeScale = 1f; Time.s_frameCount = 0;
 			Input.Reset(); Event.Reset(); Screen.Reset();
 			GUI.s_drawn.Clear(); GUI.s_pass.Clear(); GUI.s_click = null; GUI.color = Color.white; GUIUtility.hotControl = 0;
 			AudioListener.pause = false;
-			Application.s_logCallback = null; Application.s_loadedLevelName = "";
+			Application.s_logCallback = null;
 			PlayerPrefs.Forget(); Random.Reseed();
 		}
 		static void Kill(GameObject go)
@@ -92,7 +91,6 @@ namespace UnityEngine
 		public static void Step()
 		{
 			Time.s_frameCount++;
-			Time.s_realtime += FrameStep;
 			Time.s_deltaTime = FrameStep * Time.s_timeScale;
 			s_gameTime += Time.s_deltaTime;
 			Time.s_time = (float)s_gameTime;
@@ -143,13 +141,6 @@ namespace UnityEngine
 				s_quitSent = true;
 				foreach (MonoBehaviour b in s_behaviours.ToArray()) if (!b.m_destroyed) Send(b, "OnApplicationQuit");
 			}
-		}
-
-		// For the player and tests: the window gains or loses focus.
-		public static void SetFocus(bool focus)
-		{
-			foreach (MonoBehaviour b in s_behaviours.ToArray())
-				if (!b.m_destroyed && b.isActiveAndEnabled) Send(b, "OnApplicationFocus", focus);
 		}
 
 		// ---- IMGUI and `screen` ----

@@ -48,7 +48,6 @@ namespace UnityEngine
 				if (!go.m_destroyed && !go.m_keep && go.transform.m_parent == null) DestroyNow(go);
 			FlushDestroys();
 			s_touching.Clear();
-			Application.s_loadedLevelName = name;
 			s_sceneSizes = def.Sizes;
 			Build(() => { if (def.Build != null) def.Build(); return null; }, def.Sizes, false, true, null);
 		}

@@ -28,7 +28,6 @@ namespace UnityEngine
 		public int layer;
 		public Transform transform { get { return m_transform; } }
 		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return m_activeSelf; } }
 		public bool activeInHierarchy
 		{
 			get { return m_activeSelf && (m_transform.m_parent == null || m_transform.m_parent.gameObject.activeInHierarchy); }
@@ -144,8 +143,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return m_parent == null ? this : m_parent.root; } }
-		public int childCount { get { return m_children.Count; } }
-		public Transform GetChild(int index) { return m_children[index]; }
 		public Transform Find(string name)
 		{
 			foreach (Transform c in m_children) if (c.gameObject.name == name) return c;

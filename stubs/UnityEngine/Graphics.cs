@@ -14,7 +14,6 @@ namespace UnityEngine
 			get { if (m_material == null) m_material = new Material(); return m_material; }
 			set { m_material = value; }
 		}
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 		public string ScreenLine()
 		{
 			if (!enabled || m_material == null || m_material.m_changes.Count == 0) return null;
@@ -42,7 +41,6 @@ namespace UnityEngine
 			foreach (KeyValuePair<string, Vector2> kv in source.m_offsets) m_offsets[kv.Key] = kv.Value;
 		}
 		public Color color { get { return m_color; } set { m_color = value; m_changes["color"] = value.ToString(); } }
-		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
 		public void SetTextureOffset(string propertyName, Vector2 offset) { m_offsets[propertyName] = offset; m_changes[propertyName + ".offset"] = offset.ToString(); }
 		public Vector2 GetTextureOffset(string propertyName) { Vector2 v; return m_offsets.TryGetValue(propertyName, out v) ? v : Vector2.zero; }

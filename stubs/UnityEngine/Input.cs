@@ -15,7 +15,6 @@ namespace UnityEngine
 		// True during the one frame after the press (or release).
 		public static bool GetMouseButtonDown(int button) { return button == 0 && s_down; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && s_up; }
-		public static int touchCount { get { return 0; } }
 
 		internal static void BeginFrame()
 		{

@@ -11,7 +11,6 @@ namespace UnityEngine
 		string m_name = "";
 
 		public virtual string name { get { return m_name; } set { m_name = value; } }
-		public int GetInstanceID() { return m_id; }
 
 		// Unity's "a destroyed object equals null".
 		static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_destroyed; }

@@ -69,7 +69,6 @@ namespace UnityEngine
 		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 		public static bool HasKey(string key) { lock (s_lock) return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { lock (s_lock) { if (Values.Remove(key)) Save(); } }
-		public static void DeleteAll() { lock (s_lock) { Values.Clear(); Save(); } }
 
 		public static void Save()
 		{
