@@ -52,10 +52,10 @@ namespace UnityEngine
 		{
 			get { return s_objects.FindAll(go => !go.m_destroyed); }
 		}
-		internal static GameObject Find(string name, bool activeOnly)
+		internal static GameObject Find(string name)
 		{
 			foreach (GameObject go in s_objects)
-				if (!go.m_destroyed && go.name == name && (!activeOnly || go.activeInHierarchy)) return go;
+				if (!go.m_destroyed && go.name == name && go.activeInHierarchy) return go;
 			return null;
 		}
 

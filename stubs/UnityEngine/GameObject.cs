@@ -41,7 +41,7 @@ namespace UnityEngine
 			foreach (Transform c in m_transform.m_children.ToArray()) c.gameObject.SetActiveRecursively(state);
 		}
 
-		public static GameObject Find(string name) { return Engine.Find(name, true); }
+		public static GameObject Find(string name) { return Engine.Find(name); }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type componentType) { return Engine.AddComponent(this, componentType); }
