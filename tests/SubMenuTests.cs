@@ -32,13 +32,15 @@ public class SubMenuTests
 	}
 
 	[Fact]
-	public void DraggingTheHeldPointerAcrossIconsAnimatesAndSoundsEach()
+	public void DraggingTheHeldPointerAcrossIconsAnimatesAndSoundsEachAndAHoveredIconStopsWhenLeft()
 	{
 		using (GameRun run = new GameRun().Start("SubMenu"))
 		{
 			run.Do("wait 3", "press 20 584", "move 152 584", "move 270 584", "move 392 584", "release");
 			run.InOrder("[anim] icon_0: anim", "[audio] sfxList[0]: sfxList[0]", "[anim] icon_1: anim", "[audio] sfxList[1]: sfxList[1]");
 			Assert.DoesNotContain("[scene] loading", run.Lines);
+			run.Do("move 152 384", "move 500 720", "wait 3");
+			Assert.Single(run.Lines, l => l == "[anim] icon_4: anim");
 		}
 	}
 

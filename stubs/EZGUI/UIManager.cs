@@ -1,7 +1,8 @@
 // Stand-in for EZ GUI's UIManager (and its frame pump). Each frame (Engine.FrameUpdate) it reads the
 // mouse of UnityEngine.Input and hands a POINTER_INFO to the control under the pointer through OnInput:
 // PRESS on the press frame; on release TAP then RELEASE if still over that control, else RELEASE_OFF;
-// DRAG while held and moved; MOVE when moved unpressed; nothing while blockInput. Under the pointer:
+// DRAG while held and moved; MOVE when moved unpressed, and MOVE_OFF to the control it was over when
+// that is another or none; nothing while blockInput. Under the pointer:
 // the nearest (smallest z) shown control whose rect, transform.position ± (width, height)/2 scaled,
 // holds the point; a control on one of the engine's blank placeholders (all at the origin) only when
 // aimed at (Tap, DragDrop). A draggable control moved while held is dragged along: its drag-drop
@@ -20,7 +21,7 @@ public class UIManager : MonoBehaviour
 	static bool s_hooked;
 	static int s_frame;
 	static Vector3 s_lastMouse, s_grab, s_dragFrom;
-	static UIButton s_press, s_drag, s_cancelDone;
+	static UIButton s_press, s_drag, s_cancelDone, s_over;
 	static GameObject s_prefer;                 // what a scripted finger aims at: wins ties
 	static POINTER_INFO s_ptr;                  // the event being handed out (Retarget passes it on)
 	static bool s_retargeting;
@@ -112,7 +113,7 @@ public class UIManager : MonoBehaviour
 		if (Time.frameCount < s_frame)
 		{
 			s_script.Clear();
-			s_press = s_drag = s_cancelDone = null;
+			s_press = s_drag = s_cancelDone = s_over = null;
 			s_prefer = null;
 		}
 		s_frame = Time.frameCount;
@@ -165,7 +166,13 @@ public class UIManager : MonoBehaviour
 			}
 			else Send(b, POINTER_INFO.INPUT_EVENT.RELEASE_OFF, w);
 		}
-		else if (moved) Send(ControlAt(w, null), POINTER_INFO.INPUT_EVENT.MOVE, w);
+		else if (moved)
+		{
+			UIButton b = ControlAt(w, null);
+			if (s_over != b) Send(s_over, POINTER_INFO.INPUT_EVENT.MOVE_OFF, w);
+			s_over = b;
+			Send(b, POINTER_INFO.INPUT_EVENT.MOVE, w);
+		}
 	}
 
 	static void Send(UIButton b, POINTER_INFO.INPUT_EVENT evt, Vector3 w)
