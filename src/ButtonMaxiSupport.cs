@@ -287,8 +287,8 @@ public class ButtonMaxiSupport : MonoBehaviour {
 		int val1, val2;
 		// Compares neighbouring items as integers. Items that fail to parse read as zero. When j+1
 		// passes the count, GetItemPos reads the last item again, so that item is compared with
-		// itself. When the left value is larger, positions j+1 and then j are rewritten from the
-		// current string.
+		// itself. When the left value is larger, the two items swap places: item j+1 is read before
+		// position j+1 is rewritten.
 		for (int i = cnt; i >= 1; i--)
 		{
 			for (int j = 1; j <= i; j++)
@@ -296,10 +296,11 @@ public class ButtonMaxiSupport : MonoBehaviour {
 				int.TryParse(GetItemPos(sourceString, j), out val1);
 				int.TryParse(GetItemPos(sourceString, j + 1), out val2);
 				if(val1 > val2){
+					string itemB = GetItemPos(sourceString, j + 1);
 					sourceString = SwapItemByPos(sourceString, j + 1, 
 						GetItemPos(sourceString, j));
 					sourceString = SwapItemByPos(sourceString, j,
-						GetItemPos(sourceString, j + 1));
+						itemB);
 				}
 			}
 		}
@@ -333,14 +334,16 @@ public class ButtonMaxiSupport : MonoBehaviour {
 				int.TryParse(GetItemPos(sourceString, j), out val1);
 				int.TryParse(GetItemPos(sourceString, j + 1), out val2);
 				if(val1 > val2){
+					string itemB = GetItemPos(sourceString, j + 1);
 					sourceString = SwapItemByPos(sourceString, j + 1, 
 						GetItemPos(sourceString, j));
 					sourceString = SwapItemByPos(sourceString, j,
-						GetItemPos(sourceString, j + 1));
+						itemB);
+					string otherB = GetItemPos(retStr, j + 1);
 					retStr = SwapItemByPos(retStr, j + 1, 
 						GetItemPos(retStr, j));
 					retStr = SwapItemByPos(retStr, j,
-						GetItemPos(retStr, j + 1));					
+						otherB);					
 				}
 			}
 		}

@@ -61,6 +61,10 @@ public class ModuleTests
 			string names = "ten,thirty-three,two";
 			m.SortItem("10,33,2", false, ref names);
 			Assert.Equal("two,ten,thirty-three", names);
+			Assert.Equal("1,2,3,5", ButtonMaxiSupport.SortItem("3,2,5,1", false));
+			string symbols = "c,b,e,a";
+			Assert.Equal("5,3,2,1", ButtonMaxiSupport.SortItem("3,2,5,1", true, ref symbols));
+			Assert.Equal("e,c,b,a", symbols);
 		}
 	}
 }
