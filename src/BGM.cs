@@ -60,7 +60,7 @@ public class BGM : MonoBehaviour
 	{
 		audioSource.loop = true;
 		audioSource.audio.clip = bgmList[0];
-		PlayMusic(audioSource);
+		audioSource.Play();
 
 	}
 

@@ -126,20 +126,16 @@ public class LettersTests
 		Assert.Equal(new[] { true, true }, seen);
 	}
 
-	// The music loops its first clip, rising by its fade from 0.1 to the saved or default volume and 0.1 more.
+	// The music plays its first clip, looping.
 	[Fact]
-	public void MusicLoopsItsFirstClipAndFadesUpToTheMusicVolume()
+	public void MusicLoopsItsFirstClip()
 	{
-		foreach (float saved in new[] { -1f, 0.3f })
-			using (GameRun run = new GameRun())
-			{
-				if (saved >= 0f) PlayerPrefs.SetFloat("Music_Volume", saved);
-				run.Start("GAbjad").Do("wait 0.1");
-				AudioSource music = GameObject.Find("bgm_GAbjad").GetComponent<BGM>().audioSource;
-				Assert.True(music.loop && music.isPlaying);
-				Assert.InRange(music.volume, 0.1f, 0.2f);
-				run.Do("wait 1.5");
-				Assert.Equal((saved >= 0f ? saved : 0.7f) + 0.1f, music.volume, 3);
-			}
+		using (GameRun run = new GameRun())
+		{
+			run.Start("GAbjad").Do("wait 0.1");
+			BGM bgm = GameObject.Find("bgm_GAbjad").GetComponent<BGM>();
+			Assert.Same(bgm.bgmList[0], bgm.audioSource.clip);
+			Assert.True(bgm.audioSource.loop && bgm.audioSource.isPlaying);
+		}
 	}
 }
