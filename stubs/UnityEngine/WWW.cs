@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine's WWW and WWWForm. File paths and file:// URLs read the file; http(s) goes
 // through HttpClient in the background (GET, or a form POST). Environment variable GAME_HOSTS, e.g.
-// "host1=127.0.0.1:8080,host2=127.0.0.1:9000", sends requests for those host names to those addresses;
-// any other host but loopback is not reached (the request fails as an unknown host would).
+// "host1=127.0.0.1:8080,host2=127.0.0.1:9000", sends requests for those host names to those loopback
+// addresses; any other host or address but loopback is not reached (it fails as an unknown host would).
 // Simulated frames do not wait on the network: isDone waits (up to the 10 s timeout) for the answer.
 using System;
 using System.Collections.Generic;
@@ -16,7 +16,6 @@ namespace UnityEngine
 	{
 		internal readonly List<KeyValuePair<string, string>> m_fields = new List<KeyValuePair<string, string>>();
 		public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 	}
 
 	public sealed class WWW : IDisposable
@@ -25,12 +24,10 @@ namespace UnityEngine
 		readonly Task m_task;
 		byte[] m_bytes = new byte[0];
 		string m_error;
-		public string url { get; private set; }
 
 		public WWW(string url) : this(url, null) { }
 		public WWW(string url, WWWForm form)
 		{
-			this.url = url;
 			if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
 			{
 				string target = MapHost(url);
@@ -71,7 +68,7 @@ namespace UnityEngine
 				string[] hp = kv[1].Trim().Split(':');
 				b.Host = hp[0];
 				if (hp.Length > 1) b.Port = int.Parse(hp[1]);
-				return b.Uri.ToString();
+				return b.Uri.IsLoopback ? b.Uri.ToString() : null;
 			}
 			return null;
 		}
