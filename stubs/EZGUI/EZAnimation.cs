@@ -1,7 +1,7 @@
 // Stand-in for EZ GUI's tweens: EZAnimation with AnimatePosition (localPosition), FadeSprite (a
 // sprite's colour) and FadeAudio (an AudioSource's volume). Each Do makes a fresh tween (no pooling)
 // that waits its delay, then runs on game time from the next frame; To and On go to the given value,
-// By by it, FromTo from the given start. When it runs out (at once for a duration of 0 or less) the
+// By by it. When it runs out (at once for a duration of 0 or less) the
 // value is set to the end and the completion delegate is called. End() does the same if it is still
 // running; Stop() leaves the value where it is, without the delegate.
 using System;
@@ -10,7 +10,7 @@ using UnityEngine;
 
 public abstract class EZAnimation
 {
-	public enum ANIM_MODE { By, To, FromTo, On }
+	public enum ANIM_MODE { By, To, On }
 	public delegate void CompletionDelegate(EZAnimation anim);
 	public delegate void StartDelegate(EZAnimation anim);
 	public delegate float Interpolator(float time, float start, float delta, float duration);

@@ -19,5 +19,5 @@ public class SpriteText : MonoBehaviour, IScreenItem
 
 	string OneLine() { return m_text.Replace("\r", "").Replace("\n", "\\n"); }
 
-	public string ScreenLine() { return enabled && m_text.Length > 0 ? "text " + name + ": " + OneLine() : null; }
+	public string ScreenLine() { return m_text.Length > 0 ? "text " + name + ": " + OneLine() : null; }
 }

@@ -122,7 +122,7 @@ public abstract class SpriteBase : MonoBehaviour, IScreenItem
 	// `sprite NAME anim=ANIM frame=N` (hidden or disabled: nothing).
 	public virtual string ScreenLine()
 	{
-		if (m_hidden || !enabled) return null;
+		if (m_hidden) return null;
 		return "sprite " + name + AnimText(true);
 	}
 	internal string AnimText(bool frame)
@@ -193,6 +193,6 @@ public class SpriteMesh
 	Texture2D m_texture;
 	public Texture texture
 	{
-		get { if (m_texture == null) m_texture = new Texture2D(256, 256); return m_texture; }
+		get { if (m_texture == null) m_texture = new Texture2D(); return m_texture; }
 	}
 }

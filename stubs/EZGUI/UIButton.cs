@@ -18,8 +18,8 @@ public interface IUIObject
 
 public struct POINTER_INFO
 {
-	public enum INPUT_EVENT { NO_CHANGE, PRESS, RELEASE, TAP, MOVE, MOVE_OFF, RELEASE_OFF, DRAG }
-	public enum POINTER_TYPE { MOUSE, TOUCHPAD, RAY, MOUSE_TOUCHPAD, TOUCHPAD_AND_RAY, NONE }
+	public enum INPUT_EVENT { PRESS, RELEASE, TAP, MOVE, MOVE_OFF, RELEASE_OFF, DRAG }
+	public enum POINTER_TYPE { MOUSE, NONE }
 
 	public INPUT_EVENT evt;
 	public POINTER_TYPE type;
@@ -35,20 +35,18 @@ public struct EZDragDropParams
 {
 	public EZDragDropEvent evt;
 	public IUIObject dragObj;
-	public POINTER_INFO ptr;
 
-	public EZDragDropParams(EZDragDropEvent evt, IUIObject dragObj, POINTER_INFO ptr)
+	public EZDragDropParams(EZDragDropEvent evt, IUIObject dragObj)
 	{
 		this.evt = evt;
 		this.dragObj = dragObj;
-		this.ptr = ptr;
 	}
 }
 
 [StandIn]
 public class UIButton : AutoSpriteBase, IUIObject
 {
-	public enum CONTROL_STATE { NORMAL, OVER, ACTIVE, DISABLED }
+	public enum CONTROL_STATE { NORMAL, ACTIVE, DISABLED }
 
 	public AudioSource soundOnOver, soundOnClick;
 	public MonoBehaviour scriptWithMethodToInvoke;
@@ -98,7 +96,7 @@ public class UIButton : AutoSpriteBase, IUIObject
 	// `button NAME state=STATE` (+ anim and frame when one was shown).
 	public override string ScreenLine()
 	{
-		if (m_hidden || !enabled) return null;
+		if (m_hidden) return null;
 		return "button " + name + " state=" + m_ctrlState + AnimText(false);
 	}
 }

@@ -86,7 +86,7 @@ public class UIManager : MonoBehaviour
 	{
 		if (go == null || !go.activeInHierarchy) return null;
 		UIButton b = go.GetComponent<UIButton>() ?? go.GetComponentInChildren<UIButton>();
-		return b != null && b.enabled && !b.IsHidden() ? b : null;
+		return b != null && !b.IsHidden() ? b : null;
 	}
 
 	static void Push(params Action[] steps)
@@ -209,7 +209,7 @@ public class UIManager : MonoBehaviour
 			if (!go.activeInHierarchy || Within(go, except) || (go.m_fillDepth > 0 && go != s_prefer)) continue;
 			foreach (UIButton b in go.GetComponents<UIButton>())
 			{
-				if (!b.enabled || b.IsHidden() || !b.Contains(w)) continue;
+				if (b.IsHidden() || !b.Contains(w)) continue;
 				float z = b.transform.position.z;
 				if (best == null || z < bestZ || (z == bestZ && (go == s_prefer || best.gameObject != s_prefer))) { best = b; bestZ = z; }
 			}
@@ -296,7 +296,7 @@ public class UIManager : MonoBehaviour
 	static void DragEvent(UIButton d, EZDragDropEvent evt)
 	{
 		if (d == null || d.m_dragDropDelegate == null) return;
-		try { d.m_dragDropDelegate(new EZDragDropParams(evt, d, s_ptr)); } catch (Exception e) { Debug.LogException(e); }
+		try { d.m_dragDropDelegate(new EZDragDropParams(evt, d)); } catch (Exception e) { Debug.LogException(e); }
 	}
 
 	// ---- screen and world (the contract's camera: one unit a pixel, origin at the screen centre) ----

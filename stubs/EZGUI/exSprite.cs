@@ -4,5 +4,5 @@ using UnityEngine;
 [StandIn]
 public class exSprite : MonoBehaviour, IScreenItem
 {
-	public string ScreenLine() { return enabled ? "sprite " + name + " at (" + Mathf.RoundToInt(transform.position.x) + ", " + Mathf.RoundToInt(transform.position.y) + ")" : null; }
+	public string ScreenLine() { return "sprite " + name + " at (" + Mathf.RoundToInt(transform.position.x) + ", " + Mathf.RoundToInt(transform.position.y) + ")"; }
 }

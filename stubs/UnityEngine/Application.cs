@@ -8,10 +8,10 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
+		OSXPlayer = 1, WindowsPlayer = 2, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
 	}
 
-	public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+	public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
 
 	public sealed class Application
 	{
@@ -62,7 +62,6 @@ namespace UnityEngine
 	{
 		static bool s_inCallback;
 		public static void Log(object message) { Write("log", message, LogType.Log, null); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogWarning(object message) { Write("warning", message, LogType.Warning, null); }
 		public static void LogError(object message) { Write("error", message, LogType.Error, null); }
 		public static void LogException(Exception exception)
@@ -129,8 +128,8 @@ namespace UnityEngine
 		}
 	}
 
-	public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
-	public enum FullScreenMovieScalingMode { None = 0, AspectFit = 1, AspectFill = 2, Fill = 3 }
+	public enum FullScreenMovieControlMode { CancelOnInput = 2 }
+	public enum FullScreenMovieScalingMode { Fill = 3 }
 
 	public sealed class Handheld
 	{
@@ -143,7 +142,7 @@ namespace UnityEngine
 
 	public sealed class AssetBundle : Object { }
 
-	// UnityEngine.Random: Range(int, int) excludes max, Range(float, float) includes it.
+	// UnityEngine.Random: Range(int, int) excludes max.
 	// Environment variable GAME_SEED (an integer) makes runs repeatable.
 	public static class Random
 	{
@@ -157,7 +156,5 @@ namespace UnityEngine
 		}
 		public static int seed { set { s_rng = new System.Random(value); } }
 		public static int Range(int min, int max) { return max <= min ? min : Rng.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)Rng.NextDouble() * (max - min); }
-		public static float value { get { return (float)Rng.NextDouble(); } }
 	}
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool enabled = true;
 		double m_start = -1, m_end;           // audio clock times of the current play
 
 		public bool isPlaying
@@ -35,7 +34,6 @@ namespace UnityEngine
 			if (clip != null) Engine.Trace("audio", name + ": " + clip.name);
 		}
 		public void Stop() { m_start = -1; }
-		public void Pause() { m_start = -1; }
 	}
 
 	public sealed class AudioListener : Component

@@ -14,7 +14,6 @@ namespace UnityEngine
 			get { return m_gameObject != null ? m_gameObject.name : base.name; }
 			set { if (m_gameObject != null) m_gameObject.name = value; else base.name = value; }
 		}
-		public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
 		// Unity 3/4 forms.
 		public bool active { get { return m_gameObject.active; } set { m_gameObject.active = value; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -22,22 +21,16 @@ namespace UnityEngine
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
 		public T GetComponent<T>() { return m_gameObject != null ? m_gameObject.GetComponent<T>() : default(T); }
-		public Component GetComponent(Type type) { return m_gameObject != null ? m_gameObject.GetComponent(type) : null; }
-		public Component GetComponent(string type) { return m_gameObject != null ? m_gameObject.GetComponent(type) : null; }
-		public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return m_gameObject != null ? m_gameObject.GetComponentInChildren<T>() : default(T); }
 		public Component GetComponentInChildren(Type t) { return m_gameObject != null ? m_gameObject.GetComponentInChildren(t) : null; }
-		public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
 	}
 
 	// Messages (Awake, Start, Update, ...) are found by name, private ones too: see Engine.
 	public class MonoBehaviour : Component
 	{
-		internal bool m_awake, m_started, m_enabled = true;
+		internal bool m_awake, m_started;
 
-		public bool enabled { get { return m_enabled; } set { Engine.SetEnabled(this, value); } }
-		public bool isActiveAndEnabled { get { return m_enabled && m_gameObject != null && m_gameObject.activeInHierarchy && !m_gameObject.m_template; } }
+		public bool isActiveAndEnabled { get { return m_gameObject != null && m_gameObject.activeInHierarchy && !m_gameObject.m_template; } }
 
 		public static void print(object message) { Debug.Log(message); }
 
@@ -48,15 +41,11 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
 	}
 
 	public class Collider : Component
 	{
-		public bool enabled = true;
 		// Plain collider: a point at the object's position.
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
@@ -79,7 +68,6 @@ namespace UnityEngine
 	// Orthographic, one world unit a pixel: world (x, y) = screen (x, y) - (Screen.width/2, Screen.height/2).
 	public sealed class Camera : Component
 	{
-		public bool enabled = true;
 		public static Camera main
 		{
 			get

@@ -33,13 +33,11 @@ namespace UnityEngine
 		static readonly List<GameObject> s_objects = new List<GameObject>();
 		static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
 		static readonly List<Object> s_destroyNow = new List<Object>();
-		static readonly List<KeyValuePair<Object, double>> s_destroyLater = new List<KeyValuePair<Object, double>>();
 		static string s_pendingLoad;
 		static bool s_quitSent;
 		static double s_gameTime, s_audioTime;
 		static HashSet<long> s_touching = new HashSet<long>();
 
-		internal static double GameTime { get { return s_gameTime; } }
 		internal static double AudioTime { get { return s_audioTime; } }
 
 		public static void Trace(string kind, string text)
@@ -64,7 +62,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in s_objects) Kill(go);
 			s_objects.Clear(); s_behaviours.Clear(); s_coroutines.Clear(); s_invokes.Clear();
-			s_destroyNow.Clear(); s_destroyLater.Clear(); s_loaded.Clear(); s_touching.Clear();
+			s_destroyNow.Clear(); s_loaded.Clear(); s_touching.Clear();
 			s_pendingLoad = null; s_sceneSizes = null; s_ctx = null; s_building = 0; s_quitSent = false; QuitRequested = false;
 			s_gameTime = s_audioTime = 0;
 			Time.s_time = Time.s_deltaTime = 0; Time.s_timeScale = 1f; Time.s_frameCount = 0;
@@ -132,8 +130,6 @@ namespace UnityEngine
 
 		static void EndOfFrame()
 		{
-			for (int i = s_destroyLater.Count - 1; i >= 0; i--)
-				if (s_destroyLater[i].Value <= s_gameTime + 1e-6) { s_destroyNow.Add(s_destroyLater[i].Key); s_destroyLater.RemoveAt(i); }
 			FlushDestroys();
 			if (s_pendingLoad != null) { string n = s_pendingLoad; s_pendingLoad = null; DoLoad(n); }
 			if (QuitRequested && !s_quitSent)
@@ -211,7 +207,7 @@ namespace UnityEngine
 		{
 			if (b.m_destroyed || b.m_gameObject.m_template || !b.m_gameObject.activeInHierarchy) return;
 			if (!b.m_awake) { b.m_awake = true; Send(b, "Awake"); }
-			if (b.m_enabled && !b.m_destroyed && b.m_gameObject.activeInHierarchy) Send(b, "OnEnable");
+			if (!b.m_destroyed && b.m_gameObject.activeInHierarchy) Send(b, "OnEnable");
 		}
 
 		internal static void SetActive(GameObject go, bool value)
@@ -232,7 +228,7 @@ namespace UnityEngine
 				if (on) WakeUp(b);
 				else
 				{
-					if (b.m_awake && b.m_enabled) Send(b, "OnDisable");
+					if (b.m_awake) Send(b, "OnDisable");
 					StopCoroutines(b, null);
 				}
 			}
@@ -240,14 +236,6 @@ namespace UnityEngine
 				if (t.gameObject.m_activeSelf) ActivationChanged(t.gameObject, on);
 		}
 
-		internal static void SetEnabled(MonoBehaviour b, bool value)
-		{
-			if (b.m_enabled == value) return;
-			b.m_enabled = value;
-			if (b.m_gameObject == null || b.m_gameObject.m_template || !b.m_gameObject.activeInHierarchy || Pending(b.m_gameObject)) return;
-			if (value) WakeUp(b);
-			else if (b.m_awake) Send(b, "OnDisable");
-		}
 
 		internal static void KeepOnLoad(Object target)
 		{
@@ -256,11 +244,9 @@ namespace UnityEngine
 			if (go != null) go.transform.root.gameObject.m_keep = true;
 		}
 
-		internal static void DestroyLater(Object obj, float t)
+		internal static void DestroyLater(Object obj)
 		{
-			if (obj == null) return;
-			if (t <= 0f) s_destroyNow.Add(obj);
-			else s_destroyLater.Add(new KeyValuePair<Object, double>(obj, s_gameTime + t));
+			if (obj != null) s_destroyNow.Add(obj);
 		}
 
 		static void FlushDestroys()
@@ -302,7 +288,7 @@ namespace UnityEngine
 			MonoBehaviour b = c as MonoBehaviour;
 			if (b != null && b.m_awake)
 			{
-				if (b.m_enabled && b.m_gameObject.activeInHierarchy) Send(b, "OnDisable");
+				if (b.m_gameObject.activeInHierarchy) Send(b, "OnDisable");
 				Send(b, "OnDestroy");
 			}
 			c.m_destroyed = true;
@@ -316,7 +302,7 @@ namespace UnityEngine
 			foreach (GameObject go in s_objects.ToArray())
 				if (!go.m_destroyed && go.activeInHierarchy)
 					foreach (Component c in go.m_components)
-						if (c is Collider && ((Collider)c).enabled) all.Add((Collider)c);
+						if (c is Collider) all.Add((Collider)c);
 			bool[] scripted = new bool[all.Count];
 			for (int i = 0; i < all.Count; i++) scripted[i] = HasTriggerScript(all[i].gameObject);
 			HashSet<long> now = new HashSet<long>();
@@ -364,7 +350,7 @@ namespace UnityEngine
 				foreach (Component c in go.m_components)
 				{
 					Collider col = c as Collider;
-					if (col == null || !col.enabled) continue;
+					if (col == null) continue;
 					Bounds bd = col.bounds;
 					Vector3 lo = bd.min, hi = bd.max;
 					if (ray.origin.x < lo.x || ray.origin.x > hi.x || ray.origin.y < lo.y || ray.origin.y > hi.y) continue;

@@ -194,7 +194,7 @@ namespace UnityEngine
 		{
 			Object o = null;
 			if (t == typeof(AudioClip) || t == typeof(Object)) o = new AudioClip(name, 1f);
-			else if (typeof(Texture).IsAssignableFrom(t)) o = new Texture2D(256, 256);
+			else if (typeof(Texture).IsAssignableFrom(t)) o = new Texture2D();
 			else if (typeof(Material).IsAssignableFrom(t)) o = new Material();
 			else if (!t.IsAbstract)
 			{
@@ -310,8 +310,6 @@ namespace UnityEngine
 		{
 			GameObject n = new GameObject(g.name);
 			n.m_activeSelf = g.m_activeSelf;
-			n.tag = g.tag;
-			n.layer = g.layer;
 			map[g] = n;
 			map[g.transform] = n.transform;
 			n.transform.localPosition = g.transform.localPosition;
@@ -325,7 +323,7 @@ namespace UnityEngine
 				k.m_gameObject = n;
 				n.m_components.Add(k);
 				MonoBehaviour b = k as MonoBehaviour;
-				if (b != null) { b.m_enabled = ((MonoBehaviour)c).m_enabled; s_behaviours.Add(b); }
+				if (b != null) s_behaviours.Add(b);
 				map[c] = k;
 				sources.Add(c);
 			}

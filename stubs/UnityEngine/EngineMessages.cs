@@ -158,14 +158,7 @@ namespace UnityEngine
 		internal static void CancelInvoke(MonoBehaviour b, string method)
 		{
 			foreach (Invocation i in s_invokes)
-				if (i.owner == (object)b && (method == null || i.method == method)) i.cancelled = true;
-		}
-
-		internal static bool IsInvoking(MonoBehaviour b, string method)
-		{
-			foreach (Invocation i in s_invokes)
-				if (!i.cancelled && i.owner == (object)b && (method == null || i.method == method)) return true;
-			return false;
+				if (i.owner == (object)b && i.method == method) i.cancelled = true;
 		}
 
 		static void RunInvokes()

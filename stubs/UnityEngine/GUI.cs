@@ -4,25 +4,20 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ScaleMode { StretchToFill = 0, ScaleAndCrop = 1, ScaleToFit = 2 }
-	public enum FocusType { Native = 0, Keyboard = 1, Passive = 2 }
+	public enum ScaleMode { StretchToFill = 0 }
+	public enum FocusType { Passive = 2 }
 
 	public class GUIStyle
 	{
 		public string name = "";
 		public GUIStyle() { }
-		public GUIStyle(GUIStyle other) { if (other != null) name = other.name; }
 		public static implicit operator GUIStyle(string str) { GUIStyle s = new GUIStyle(); s.name = str; return s; }
 	}
 
 	public class GUIContent
 	{
 		public string text = "";
-		public Texture image;
-		public GUIContent() { }
 		public GUIContent(string text) { this.text = text; }
-		public GUIContent(Texture image) { this.image = image; }
-		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
 	}
 
 	public class GUIUtility
@@ -53,7 +48,6 @@ namespace UnityEngine
 			if (s_click != null && s_click == text) { s_click = null; return true; }
 			return Released(position);
 		}
-		public static void Label(Rect position, string text) { s_pass.Add("[gui] label " + Q(text)); }
 		public static void Label(Rect position, GUIContent content, GUIStyle style) { s_pass.Add("[gui] label " + Q(content != null ? content.text : "")); }
 		public static void Box(Rect position, string text, GUIStyle style) { s_pass.Add("[gui] box " + Q(text)); }
 		public static string TextArea(Rect position, string text) { s_pass.Add("[gui] textarea " + Q(text)); return text; }

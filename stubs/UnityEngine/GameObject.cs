@@ -14,7 +14,6 @@ namespace UnityEngine
 		internal Func<GameObject> m_builder; // set on templates: rebuilds the prefab for Instantiate
 		readonly Transform m_transform;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -24,8 +23,6 @@ namespace UnityEngine
 			Engine.Register(this);
 		}
 
-		public string tag = "Untagged";
-		public int layer;
 		public Transform transform { get { return m_transform; } }
 		public GameObject gameObject { get { return this; } }
 		public bool activeInHierarchy
@@ -123,7 +120,6 @@ namespace UnityEngine
 			get { return m_parent == null ? m_localRotation : m_parent.rotation * m_localRotation; }
 			set { m_localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value; }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return m_localRotation.eulerAngles; } set { m_localRotation = Quaternion.Euler(value); } }
 
 		public void Translate(Vector3 translation) { position = position + rotation * translation; }
@@ -143,10 +139,5 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return m_parent == null ? this : m_parent.root; } }
-		public Transform Find(string name)
-		{
-			foreach (Transform c in m_children) if (c.gameObject.name == name) return c;
-			return null;
-		}
 	}
 }

@@ -25,7 +25,7 @@ namespace UnityEngine
 		internal static void Reset() { s_mouse = Vector3.zero; s_wanted = s_held = s_down = s_up = false; }
 	}
 
-	public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, Ignore = 11, Used = 12 }
+	public enum EventType { MouseDown = 0, MouseUp = 1, MouseMove = 2, MouseDrag = 3, Repaint = 7 }
 
 	// One OnGUI pass a frame: a mouse event when the mouse changed since the last pass, else Repaint.
 	public sealed class Event
@@ -35,13 +35,11 @@ namespace UnityEngine
 		static bool s_lastHeld;
 
 		public EventType type = EventType.Repaint;
-		public int button;
 		// GUI space: origin top left.
 		public Vector2 mousePosition { get; set; }
 		public bool isMouse { get { return type == EventType.MouseDown || type == EventType.MouseUp || type == EventType.MouseMove || type == EventType.MouseDrag; } }
 		public static Event current { get { return s_current; } }
 		public EventType GetTypeForControl(int controlID) { return type; }
-		public void Use() { type = EventType.Used; }
 
 		internal static void BeginGuiPass()
 		{

@@ -25,9 +25,8 @@ namespace UnityEngine
 		public override int GetHashCode() { return m_id; }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
-		// Takes effect at the end of the frame (or after t seconds of game time).
-		public static void Destroy(Object obj) { Engine.DestroyLater(obj, 0f); }
-		public static void Destroy(Object obj, float t) { Engine.DestroyLater(obj, t); }
+		// Takes effect at the end of the frame.
+		public static void Destroy(Object obj) { Engine.DestroyLater(obj); }
 		public static void DontDestroyOnLoad(Object target) { Engine.KeepOnLoad(target); }
 		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }

@@ -18,15 +18,6 @@ namespace UnityEngine
 	public class Physics
 	{
 		public static RaycastHit[] RaycastAll(Ray ray) { return Engine.RaycastAll(ray); }
-		public static RaycastHit[] RaycastAll(Ray ray, float distance) { return Engine.RaycastAll(ray); }
 		public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) { return Engine.RaycastAll(ray); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, -1); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray, out hitInfo, distance, -1); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
-		{
-			RaycastHit[] hits = Engine.RaycastAll(ray);
-			hitInfo = hits.Length > 0 ? hits[0] : new RaycastHit();
-			return hits.Length > 0;
-		}
 	}
 }
