@@ -1,11 +1,6 @@
 /*
- * What a DataEventHandlerFunction receives: the event's name or ID, the data sent with it and the
- * dispatcher that fired it.
+ * What a DataEventHandlerFunction receives.
  */
 public class CEvent
 {
-	public string name;
-	public int id;
-	public object data;
-	public IDispatcher target;
 }
