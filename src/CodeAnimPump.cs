@@ -1,15 +1,9 @@
 /*
- * The frame pump for code animations (UIButtonMaxi's anim codes). Add and Remove keep a doubly linked
- * list through each object's prev_IFA and next_IFA links; Add puts the object first. The pump lives on
- * a lasting object of its own, made on the first Add, and in its Update it steps every listed object
- * once by the frame's time. An object stays listed until Remove, whatever StepAnimCode returns, since
- * UIButtonMaxi loops its codes itself and always returns false; a destroyed object is dropped.
- * A step may remove and add objects (StopAnim removes, the completion delegate may play again). The
- * pass keeps its next object up to date on every Remove, so a removed object is not stepped, and an
- * object added during the pass goes first, behind the pass, so it waits for the next frame.
+ * The frame pump for code animations (UIButtonMaxi's anim codes): each frame it steps every object
+ * listed by Add, until Remove, by the frame's time. A destroyed object is dropped; an object added
+ * during a pass waits for the next frame.
  */
 using UnityEngine;
-using System;
 
 public class CodeAnimPump : MonoBehaviour {
 	static CodeAnimPump pump;
@@ -64,17 +58,9 @@ public class CodeAnimPump : MonoBehaviour {
 		while(anim != null)
 		{
 			passNext = anim.next_IFA;
-			try
-			{
-				// a destroyed object that never had its OnDestroy (never active) leaves here
-				if(anim is Component && (Component)anim == null) Remove(anim);
-				else anim.StepAnimCode(time);
-			}
-			catch(Exception e)
-			{
-				Debug.LogException(e);
-				Remove(anim);
-			}
+			// a destroyed object that never had its OnDestroy (never active) leaves here
+			if(anim is Component && (Component)anim == null) Remove(anim);
+			else anim.StepAnimCode(time);
 			anim = passNext;
 		}
 		passNext = null;
