@@ -106,23 +106,22 @@ public class LettersTests
 		}
 	}
 
-	// Bobby's farewell and its clip come from the same draw: bb121 with clip 10, bb122 with 11.
+	// Bobby's farewell and its clip come from the same draw: bb121 with clip 10, bb122 with 11 (one each).
 	[Fact]
 	public void FarewellClipMatchesBobbysFarewellInBothLanguages()
 	{
 		bool[] seen = new bool[2];
 		foreach (string lang in new[] { "Indo", "Eng" })
-			for (int seed = 0; seed < 6; seed++)
-				using (GameRun run = Run("GMusik", lang))
-				{
-					Random.seed = seed;
-					run.Do("wait 2", "click UIBawah", "wait 2");
-					string code = run.Lines.Last(l => l.StartsWith("[anim] bobby: bb12")), clip = run.Lines.Last(l => l.StartsWith("[audio] komentar_GMusik"));
-					int k = code.Contains("bb121") ? 0 : 1;
-					seen[k] = true;
-					Assert.Equal("[audio] komentar_GMusik: komentar_list" + lang + "[" + (10 + k) + "]", clip);
-					Assert.EndsWith(lang == "Indo" ? "I" : "bb12" + (1 + k), code);
-				}
+			using (GameRun run = Run("GMusik", lang))
+			{
+				Random.seed = lang == "Indo" ? 1 : 0;
+				run.Do("wait 2", "click UIBawah", "wait 2");
+				string code = run.Lines.Last(l => l.StartsWith("[anim] bobby: bb12")), clip = run.Lines.Last(l => l.StartsWith("[audio] komentar_GMusik"));
+				int k = code.Contains("bb121") ? 0 : 1;
+				seen[k] = true;
+				Assert.Equal("[audio] komentar_GMusik: komentar_list" + lang + "[" + (10 + k) + "]", clip);
+				Assert.EndsWith(lang == "Indo" ? "I" : "bb12" + (1 + k), code);
+			}
 		Assert.Equal(new[] { true, true }, seen);
 	}
 

@@ -22,9 +22,8 @@ public class MenuTests
 		using (GameRun run = new GameRun())
 		{
 			GlobalDefines.Instance.LANGUAGE = "Eng";
-			run.Start("AutoRun").Do("wait 3", "click tombol4", "wait 2");
-			run.InOrder("[scene] loading", "[scene] SubMenu");
-			Assert.Equal("Eng", GlobalDefines.Instance.LANGUAGE);
+			run.Start("AutoRun").Do("wait 3", "click tombol4", "wait 3");
+			run.InOrder("[scene] loading", "[scene] SubMenu", "[audio] audioSourceKomentar: commentListEng[0]");
 		}
 	}
 

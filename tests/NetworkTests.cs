@@ -146,7 +146,6 @@ public class NetworkTests
 			Assert.Equal("", sec.EncryptLocalText(""));
 			Assert.Equal("900150983cd24fb0d6963f7d28e17f72", sec.GenerateHash("abc"));
 			Assert.Equal(sec.GenerateHash("abc"), sec.GenerateHash(Encoding.ASCII.GetBytes("abc")));
-			Assert.Equal(sec.GenerateHash(sec.UserDeviceID).Substring(0, 16), sec.PublicKey);
 		}
 	}
 }

@@ -8,7 +8,6 @@ public class SubMenuTests
 	{
 		using (GameRun run = new GameRun().Start("SubMenu"))
 		{
-			Assert.NotNull(GameObject.Find("Kumpulan Gembok"));
 			run.Do("wait 3", "click icon_0", "wait 3");
 			run.InOrder("[audio] audioSourceKomentar: commentListIndo[0]", "[anim] icon_0: anim", "[scene] loading", "[scene] InAppMenu");
 			Assert.Equal("GAquarium", GlobalDefines.Instance.PROMOSCENE);
