@@ -50,17 +50,16 @@ namespace UnityEngine
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
-	// A box: center and size in the object's space, scaled by its scale (rotation left out).
+	// A box: a size in the object's space, scaled by its scale (rotation left out), at its position.
 	public class BoxCollider : Collider
 	{
-		public Vector3 center = Vector3.zero;
 		public Vector3 size = Vector3.one;
 		public override Bounds bounds
 		{
 			get
 			{
 				Vector3 s = transform.lossyScale, sz = Vector3.Scale(s, size);
-				return new Bounds(transform.position + Vector3.Scale(s, center), new Vector3(Math.Abs(sz.x), Math.Abs(sz.y), Math.Abs(sz.z)));
+				return new Bounds(transform.position, new Vector3(Math.Abs(sz.x), Math.Abs(sz.y), Math.Abs(sz.z)));
 			}
 		}
 	}
