@@ -204,15 +204,12 @@ public class UIManager : MonoBehaviour
 	{
 		UIButton best = null;
 		float bestZ = 0f;
-		foreach (GameObject go in Engine.Objects)
+		foreach (UIButton b in Engine.Active<UIButton>())
 		{
-			if (!go.activeInHierarchy || Within(go, except) || (go.m_fillDepth > 0 && go != s_prefer)) continue;
-			foreach (UIButton b in go.GetComponents<UIButton>())
-			{
-				if (b.IsHidden() || !b.Contains(w)) continue;
-				float z = b.transform.position.z;
-				if (best == null || z < bestZ || (z == bestZ && (go == s_prefer || best.gameObject != s_prefer))) { best = b; bestZ = z; }
-			}
+			GameObject go = b.gameObject;
+			if (Within(go, except) || (go.m_fillDepth > 0 && go != s_prefer) || b.IsHidden() || !b.Contains(w)) continue;
+			float z = b.transform.position.z;
+			if (best == null || z < bestZ || (z == bestZ && (go == s_prefer || best.gameObject != s_prefer))) { best = b; bestZ = z; }
 		}
 		return best;
 	}

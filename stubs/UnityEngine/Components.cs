@@ -71,8 +71,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				foreach (GameObject go in Engine.Objects)
-					if (go.activeInHierarchy) { Camera c = go.GetComponent<Camera>(); if (c != null) return c; }
+				foreach (Camera c in Engine.Active<Camera>()) return c;
 				return null;
 			}
 		}

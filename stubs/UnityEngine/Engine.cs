@@ -45,10 +45,14 @@ namespace UnityEngine
 			Output(string.IsNullOrEmpty(text) ? "[" + kind + "]" : "[" + kind + "] " + text);
 		}
 
-		// Live scene objects, DontDestroyOnLoad ones included, prefab templates not.
-		public static IEnumerable<GameObject> Objects
+		// The components of type T on live, active scene objects (DontDestroyOnLoad ones included,
+		// prefab templates not).
+		internal static IEnumerable<T> Active<T>() where T : class
 		{
-			get { return s_objects.FindAll(go => !go.m_destroyed); }
+			foreach (GameObject go in s_objects.ToArray())
+				if (!go.m_destroyed && go.activeInHierarchy)
+					foreach (Component c in go.m_components.ToArray())
+						if (c is T) yield return c as T;
 		}
 		internal static GameObject Find(string name)
 		{
@@ -149,16 +153,10 @@ namespace UnityEngine
 		public static List<string> ScreenLines()
 		{
 			List<string> lines = new List<string>();
-			foreach (GameObject go in s_objects.ToArray())
+			foreach (IScreenItem item in Active<IScreenItem>())
 			{
-				if (go.m_destroyed || !go.activeInHierarchy) continue;
-				foreach (Component c in go.m_components.ToArray())
-				{
-					IScreenItem item = c as IScreenItem;
-					if (item == null) continue;
-					try { string l = item.ScreenLine(); if (l != null) lines.Add(l); }
-					catch (Exception e) { Debug.LogException(e); }
-				}
+				try { string l = item.ScreenLine(); if (l != null) lines.Add(l); }
+				catch (Exception e) { Debug.LogException(e); }
 			}
 			lines.AddRange(GUI.s_drawn);
 			return lines;
@@ -236,7 +234,6 @@ namespace UnityEngine
 				if (t.gameObject.m_activeSelf) ActivationChanged(t.gameObject, on);
 		}
 
-
 		internal static void KeepOnLoad(Object target)
 		{
 			GameObject go = target as GameObject;
@@ -298,11 +295,7 @@ namespace UnityEngine
 
 		static void CheckTriggers()
 		{
-			List<Collider> all = new List<Collider>();
-			foreach (GameObject go in s_objects.ToArray())
-				if (!go.m_destroyed && go.activeInHierarchy)
-					foreach (Component c in go.m_components)
-						if (c is Collider) all.Add((Collider)c);
+			List<Collider> all = new List<Collider>(Active<Collider>());
 			bool[] scripted = new bool[all.Count];
 			for (int i = 0; i < all.Count; i++) scripted[i] = HasTriggerScript(all[i].gameObject);
 			HashSet<long> now = new HashSet<long>();
@@ -344,23 +337,17 @@ namespace UnityEngine
 		internal static RaycastHit[] RaycastAll(Ray ray)
 		{
 			List<RaycastHit> hits = new List<RaycastHit>();
-			foreach (GameObject go in s_objects.ToArray())
+			foreach (Collider col in Active<Collider>())
 			{
-				if (go.m_destroyed || !go.activeInHierarchy) continue;
-				foreach (Component c in go.m_components)
-				{
-					Collider col = c as Collider;
-					if (col == null) continue;
-					Bounds bd = col.bounds;
-					Vector3 lo = bd.min, hi = bd.max;
-					if (ray.origin.x < lo.x || ray.origin.x > hi.x || ray.origin.y < lo.y || ray.origin.y > hi.y) continue;
-					float z = ray.direction.z >= 0 ? lo.z : hi.z;
-					RaycastHit h = new RaycastHit();
-					h.collider = col;
-					h.point = new Vector3(ray.origin.x, ray.origin.y, z);
-					h.distance = Math.Abs(z - ray.origin.z);
-					hits.Add(h);
-				}
+				Bounds bd = col.bounds;
+				Vector3 lo = bd.min, hi = bd.max;
+				if (ray.origin.x < lo.x || ray.origin.x > hi.x || ray.origin.y < lo.y || ray.origin.y > hi.y) continue;
+				float z = ray.direction.z >= 0 ? lo.z : hi.z;
+				RaycastHit h = new RaycastHit();
+				h.collider = col;
+				h.point = new Vector3(ray.origin.x, ray.origin.y, z);
+				h.distance = Math.Abs(z - ray.origin.z);
+				hits.Add(h);
 			}
 			hits.Sort((x, y) => x.distance.CompareTo(y.distance));
 			return hits.ToArray();

@@ -56,12 +56,6 @@ namespace UnityEngine
 				for (Type t = c.GetType(); t != null; t = t.BaseType) if (t.Name == type) return c;
 			return null;
 		}
-		public T[] GetComponents<T>()
-		{
-			List<T> r = new List<T>();
-			foreach (Component c in m_components) if (c is T) r.Add((T)(object)c);
-			return r.ToArray();
-		}
 		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
 		// Depth first over this object and its children; only active objects, as Unity 4.
 		public Component GetComponentInChildren(Type type)
