@@ -28,17 +28,22 @@ namespace UnityEngine
 
 		internal static void RequestLoad(string name)
 		{
-			Trace("scene", name);
-			if (!Scenes.ContainsKey(name)) { Debug.LogError("Scene '" + name + "' is not in the player's table"); return; }
-			s_pendingLoad = name;
+			if (Known(name)) s_pendingLoad = name;
 		}
 
 		public static void LoadLevelNow(string name)
 		{
-			Trace("scene", name);
-			if (!Scenes.ContainsKey(name)) { Debug.LogError("Scene '" + name + "' is not in the player's table"); return; }
+			if (!Known(name)) return;
 			FlushDestroys();
 			DoLoad(name);
+		}
+
+		// Traces the scene asked for; false, with an error, if the player's table lacks it.
+		static bool Known(string name)
+		{
+			Trace("scene", name);
+			if (!Scenes.ContainsKey(name)) { Debug.LogError("Scene '" + name + "' is not in the player's table"); return false; }
+			return true;
 		}
 
 		static void DoLoad(string name)
