@@ -119,7 +119,7 @@ public abstract class SpriteBase : MonoBehaviour, IScreenItem
 		return p.x >= c.x - w && p.x <= c.x + w && p.y >= c.y - h && p.y <= c.y + h;
 	}
 
-	// `sprite NAME anim=ANIM frame=N` (hidden or disabled: nothing).
+	// `sprite NAME anim=ANIM frame=N` (hidden: nothing).
 	public virtual string ScreenLine()
 	{
 		if (m_hidden) return null;
@@ -144,19 +144,21 @@ public abstract class AutoSpriteBase : SpriteBase
 	{
 		foreach (UVAnimation a in animations)
 			if (a != null && a.name == name) { Play(a); return; }
-		Play(new UVAnimation(name, 4, 15f, 0));
+		Play(Blank(name));
 	}
 	public void PlayAnim(int index)
 	{
 		if (index >= 0 && index < animations.Length && animations[index] != null) Play(animations[index]);
-		else Play(new UVAnimation(index.ToString(), 4, 15f, 0));
+		else Play(Blank(index.ToString()));
 	}
 	public void SetCurFrame(int index) { m_frame = index; }
 	public UVAnimation GetCurAnim()
 	{
-		if (m_anim == null) m_anim = animations.Length > 0 && animations[0] != null ? animations[0] : new UVAnimation("", 4, 15f, 0);
+		if (m_anim == null) m_anim = animations.Length > 0 && animations[0] != null ? animations[0] : Blank("");
 		return m_anim;
 	}
+	// An animation the scene lacks: 4 blank frames at 15 fps, once.
+	static UVAnimation Blank(string name) { return new UVAnimation(name, 4, 15f, 0); }
 }
 
 [StandIn]
