@@ -159,8 +159,8 @@ public class ButtonMaxiSupport : MonoBehaviour {
 	{
 		string tmpStr = string.Empty, part =  string.Empty;
 		int	cnt = GetItemCount(sourceString);
-		// A pos within the count puts addString in place of the item there, so "a,b,c" with "x" at
-		// 2 gives "a,x,c". A larger pos or an empty source appends instead.
+		// A pos within the count puts addString before the item there, so "a,b,c" with "x" at
+		// 2 gives "a,x,b,c". A larger pos or an empty source appends instead.
 		if(pos > cnt || sourceString == string.Empty){
 			tmpStr = AddItem(sourceString, addString);	
 			Debug.Log("item Created!");
@@ -171,6 +171,7 @@ public class ButtonMaxiSupport : MonoBehaviour {
 				if(i == pos)
 				{
 					tmpStr = AddItem(tmpStr, addString);
+					tmpStr = AddItem(tmpStr, part);
 				}else{
 					tmpStr = AddItem(tmpStr, part);
 				}

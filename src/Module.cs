@@ -172,8 +172,8 @@ public class Module : MonoBehaviour {
 		return newString;
 	}
 	/// <summary>
-	/// A pos inside the list replaces that item, e.g. ("a,b,c","x",2) gives "a,x,c". A pos past the
-	/// end, or an empty source, appends instead.
+	/// A pos inside the list puts addString before that item, e.g. ("a,b,c","x",2) gives "a,x,b,c".
+	/// A pos past the end, or an empty source, appends instead.
 	/// </summary>
 	public string AddItem(string sourceString, string addString,int pos){
 		string newString=string.Empty;
@@ -190,6 +190,7 @@ public class Module : MonoBehaviour {
 			tString=GetItemPos(sourceString,i);
 			if(i==pos){
 				newString=AddItem(newString,addString);
+				newString=AddItem(newString,tString);
 			}else{
 				newString=AddItem(newString,tString);
 			}

@@ -33,7 +33,8 @@ public class ModuleTests
 		using (new GameRun())
 		{
 			Module m = M();
-			Assert.Equal("a,x,c", m.AddItem("a,b,c", "x", 2));
+			Assert.Equal("a,x,b,c", m.AddItem("a,b,c", "x", 2));
+			Assert.Equal("a,x,b,c", ButtonMaxiSupport.AddItem("a,b,c", "x", 2));
 			Assert.Equal("a,b,c,x", m.AddItem("a,b,c", "x", 9));
 			Assert.Equal("a,c", m.CutText("a,b,c", 2));
 			Assert.Equal("a,d", m.CutText("a,b,c,d", 2, 3));
