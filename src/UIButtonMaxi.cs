@@ -238,6 +238,7 @@ public class UIButtonMaxi : UIButton, IFrameAnimatable {
     public void gotoAndPlayThenStop(int startFrame, int endFrame)
     {
         isGotoAndPlayThenStop = true;
+        isGotoAndPlayThenLoop = false;
         endOfFrame = endFrame;
         gotoAndPlay(startFrame);
     }
@@ -245,6 +246,7 @@ public class UIButtonMaxi : UIButton, IFrameAnimatable {
     public void gotoAndPlayThenLoop(int startFrame, int endFrame)
     {
         isGotoAndPlayThenLoop = true;
+        isGotoAndPlayThenStop = false;
         startOfFrame = startFrame;
         endOfFrame = endFrame;
         gotoAndPlay(startFrame);
@@ -386,6 +388,8 @@ public class UIButtonMaxi : UIButton, IFrameAnimatable {
         removeFromAnimCodeList();
 
         bolehPlayAnimasiAnimCode = true;
+        isGotoAndPlayThenStop = false;
+        isGotoAndPlayThenLoop = false;
         
 		AnimationDefault.nowIdx = 0;
 		Index_Anim_Code = -1;
@@ -578,9 +582,9 @@ public class UIButtonMaxi : UIButton, IFrameAnimatable {
 					{
 						for(int ih = hits.Length-1; ih > 0 ;ih--)
 						{	
-							if(hits[ih].collider.gameObject.GetComponent("IUIObject") != null)
+							if(hits[ih].collider.gameObject.GetComponent(typeof(IUIObject)) != null)
 							{
-								IUIObject uiobject = (IUIObject)hits[ih].collider.gameObject.GetComponent("IUIObject");
+								IUIObject uiobject = (IUIObject)hits[ih].collider.gameObject.GetComponent(typeof(IUIObject));
 								if(uiobject.name != this.name)
 								{
 									UIManager.instance.Retarget(this, uiobject);
@@ -602,8 +606,6 @@ public class UIButtonMaxi : UIButton, IFrameAnimatable {
 		// this means that buttons designed to be clicked and then disappear(like windows) can
 		// cancel the down state simply by becoming invisible
 		if( deleted )	{	return;	}
-		
-		if( inputDelegate != null ) inputDelegate(ref ptr);
 		
 		if(!m_controlIsEnabled || IsHidden()){	OnInput( ref ptr );	return; }
 		if(ptr.evt == whenToInvoke) {

@@ -102,7 +102,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void GotoAndStopHoldsAFrameAndGotoAndPlayThenStopEndsAtItsLastFrame()
+	public void GotoAndStopHoldsAFrameAndGotoAndPlayThenStopOrThenLoopKeepToTheirFrames()
 	{
 		using (new GameRun())
 		{
@@ -119,6 +119,13 @@ public class MenuTests
 			Assert.Equal(new List<int> { 1, 2, 2 }, Frames(b, 3));
 			Assert.False(b.IsAnimating());
 			Assert.Single(ends);
+
+			// A loop between two frames holds until another play: PlayAnim runs every frame once.
+			b.gotoAndPlayThenLoop(1, 2);
+			Assert.Equal(new List<int> { 1, 2, 1, 2 }, Frames(b, 4));
+			b.PlayAnim();
+			Assert.Equal(new List<int> { 0, 1, 2, 3, 3 }, Frames(b, 5));
+			Assert.False(b.IsAnimating());
 		}
 	}
 }
