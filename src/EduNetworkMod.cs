@@ -131,9 +131,11 @@ public class EduNetworkMod : MonoBehaviour{
 			if(isNeedLoading){
 				print(WelrenoWWW.error.ToString());
 			}
+			try{
 			if(FailedD != null){ FailedD.Invoke("Network Request Time Out"); }
+			}finally{
 			
-			if(ArrQNeedLoadingTask.Count > 0)
+			if(isNeedLoading && ArrQNeedLoadingTask.Count > 0)
 			{
 				ArrQNeedLoadingTask.RemoveAt(0);
 				ArrQNeedLoadingTask.TrimExcess();
@@ -146,9 +148,11 @@ public class EduNetworkMod : MonoBehaviour{
 			WelrenoWWW.Dispose();
 			WelrenoWWW = null;
 			CurrentTask = null;
+			}
 			yield break;
 		}
 
+		try{
 		if(	WelrenoWWW.text.Contains("Error") || WelrenoWWW.text.Contains("ERROR")){//Some Error Occured
 			if(FailedD != null){ string returnStr = WelrenoWWW.text; FailedD.Invoke(URI_Decode(returnStr)); }
 		}else if(WelrenoWWW.text.Trim() == string.Empty){
@@ -156,6 +160,7 @@ public class EduNetworkMod : MonoBehaviour{
 		}else{		
 			if(FinishD != null){ FinishD.Invoke(URI_Decode(WelrenoWWW.text)); }
 		}
+		}finally{
 		
 		if(isNeedLoading){
 			if(ArrQNeedLoadingTask.Count > 0)
@@ -171,6 +176,7 @@ public class EduNetworkMod : MonoBehaviour{
 		WelrenoWWW.Dispose();
 		WelrenoWWW = null;
 		CurrentTask = null;		
+		}
 	}
 
 	public string URI_Decode(string text){

@@ -57,6 +57,7 @@ public class NetworkTests
 	void Ok(string s) { got.Add("ok " + s); }
 	void Failed(string s) { got.Add("failed " + s); }
 	void Null() { got.Add("null"); }
+	void FailedThenThrows(string s) { Failed(s); throw new InvalidOperationException(s); }
 
 	// Frames until n callbacks came, at most 10 s of real time.
 	void Until(int n)
@@ -80,6 +81,7 @@ public class NetworkTests
 		}
 	}
 
+	// A failure callback that throws does not stop the queue: the next request still runs.
 	[Fact]
 	public void AnErrorAnswerOrARefusalCallsFailure()
 	{
@@ -87,16 +89,17 @@ public class NetworkTests
 		{
 			using (new CannedHttp("200 OK", "Error%3A+no+user"))
 			{
-				EduNetworkManager.Instance.GetCustomerData("1", Ok, Failed, Null);
+				EduNetworkManager.Instance.GetCustomerData("1", Ok, FailedThenThrows, Null);
 				Until(1);
 			}
 			using (CannedHttp refusing = new CannedHttp("403 Forbidden", ""))
 			{
+				EduNetworkManager.Instance.GetProductList(Ok, FailedThenThrows, Null);
 				EduNetworkManager.Instance.GetProductList(Ok, Failed, Null);
-				Until(2);
-				Assert.Equal(1, refusing.Count);
+				Until(3);
+				Assert.Equal(2, refusing.Count);
 			}
-			Assert.Equal(new[] { "failed Error: no user", "failed Network Request Time Out" }, got);
+			Assert.Equal(new[] { "failed Error: no user", "failed Network Request Time Out", "failed Network Request Time Out" }, got);
 		}
 	}
 
