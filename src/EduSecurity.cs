@@ -77,14 +77,14 @@ public class EduSecurity : MonoBehaviour {
 		rDel.Key  = System.Text.ASCIIEncoding.UTF8.GetBytes(PublicKey);		
 		ICryptoTransform transform = rDel.CreateDecryptor();
 		
-		return System.Text.ASCIIEncoding.UTF8.GetString(transform.TransformFinalBlock(EncryptedBytes,0,EncryptedBytes.Length)).TrimEnd(new char[]{});
+		return System.Text.ASCIIEncoding.UTF8.GetString(transform.TransformFinalBlock(EncryptedBytes,0,EncryptedBytes.Length)).TrimEnd(new char[1]);
 	}
 
 	
 	public string Decrypt(string encryptedText)
 	{
 		string encTempKey = this.GenerateHash(PrivateKey+PublicKey).Substring(0,16); 
-		return System.Text.ASCIIEncoding.UTF8.GetString(Decrypt(System.Text.ASCIIEncoding.UTF8.GetBytes(encryptedText), encTempKey)).TrimEnd(new char[1]);
+		return System.Text.ASCIIEncoding.UTF8.GetString(Decrypt(Convert.FromBase64String(encryptedText), encTempKey)).TrimEnd(new char[1]);
 	}
 
 	public byte[] Decrypt(byte[] encryptedText)
