@@ -7,7 +7,7 @@ public class EduNetworkMod : MonoBehaviour{
 	protected static EduNetworkMod _instance;
 
 	public string MyHostAddr{ get{ return _myHostAddr;} }
-	public string MyHostAddrHttp{ get{ return "Http://" + _myHostAddr;} }
+	public string MyHostAddrHttp{ get{ return "https://" + _myHostAddr;} }
 	public string MyHostEduGamesAddr{ get{ return MyHostAddrHttp + _myHostEduGamesDir + "/";} }
 	
 	protected string _myHostAddr = "www.launcher-host.example";

@@ -3,22 +3,35 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
-// A test fixture of the WWW transport, not the launcher server: a listener on 127.0.0.1 (ephemeral port)
-// that gives every request the same canned status and body; GAME_HOSTS sends the launcher host to it.
+// A test fixture of the WWW transport, not the launcher server: an https listener on 127.0.0.1 (ephemeral
+// port, a certificate of its own that GAME_CA_CERT names) that gives every request the same canned status
+// and body; GAME_HOSTS sends the launcher host to it. It speaks TLS only.
 sealed class CannedHttp : IDisposable
 {
 	public readonly List<string> Requests = new List<string>();   // "METHOD PATH BODY"
 	readonly TcpListener tcp = new TcpListener(IPAddress.Loopback, 0);
 	readonly string hosts = Environment.GetEnvironmentVariable("GAME_HOSTS");
+	readonly string ca = Path.GetTempFileName();
+	readonly X509Certificate2 cert;
 
 	public CannedHttp(string status, string body)
 	{
+		CertificateRequest req = new CertificateRequest("CN=127.0.0.1", ECDsa.Create(), HashAlgorithmName.SHA256);
+		SubjectAlternativeNameBuilder san = new SubjectAlternativeNameBuilder();
+		san.AddIpAddress(IPAddress.Loopback);
+		req.CertificateExtensions.Add(san.Build());
+		cert = req.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+		File.WriteAllText(ca, cert.ExportCertificatePem());
+		Environment.SetEnvironmentVariable("GAME_CA_CERT", ca);
 		tcp.Start();
 		Environment.SetEnvironmentVariable("GAME_HOSTS", EduNetworkMod.Instance.MyHostAddr + "=127.0.0.1:" + ((IPEndPoint)tcp.LocalEndpoint).Port);
 		Task.Run(() => { try { for (;;) Answer(tcp.AcceptTcpClient(), status, body); } catch (Exception) { } });
@@ -29,7 +42,8 @@ sealed class CannedHttp : IDisposable
 		using (c)
 		{
 			c.ReceiveTimeout = 5000;
-			NetworkStream s = c.GetStream();
+			SslStream s = new SslStream(c.GetStream());
+			s.AuthenticateAsServer(cert);
 			StreamReader r = new StreamReader(s, Encoding.ASCII);
 			string line = r.ReadLine(), h;
 			int length = 0;
@@ -48,6 +62,8 @@ sealed class CannedHttp : IDisposable
 	{
 		tcp.Stop();
 		Environment.SetEnvironmentVariable("GAME_HOSTS", hosts);
+		Environment.SetEnvironmentVariable("GAME_CA_CERT", null);
+		File.Delete(ca);
 	}
 }
 

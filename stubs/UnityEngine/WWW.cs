@@ -2,11 +2,14 @@
 // through HttpClient in the background (GET, or a form POST). Environment variable GAME_HOSTS, e.g.
 // "host1=127.0.0.1:8080,host2=127.0.0.1:9000", sends requests for those host names to those loopback
 // addresses; any other host or address but loopback is not reached (it fails as an unknown host would).
+// https checks the server's certificate and name: against the PEM certificate that GAME_CA_CERT names
+// (a loopback server's own), or else against the system's roots.
 // Simulated frames do not wait on the network: isDone waits (up to the 10 s timeout) for the answer.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -20,7 +23,8 @@ namespace UnityEngine
 
 	public sealed class WWW : IDisposable
 	{
-		static readonly HttpClient s_http = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+		static HttpClient s_http;
+		static string s_ca;
 		readonly Task m_task;
 		byte[] m_bytes = new byte[0];
 		string m_error;
@@ -48,12 +52,30 @@ namespace UnityEngine
 		{
 			try
 			{
-				HttpResponseMessage r = form == null ? await s_http.GetAsync(target)
-					: await s_http.PostAsync(target, new FormUrlEncodedContent(form.m_fields));
+				HttpClient http = Client();
+				HttpResponseMessage r = form == null ? await http.GetAsync(target)
+					: await http.PostAsync(target, new FormUrlEncodedContent(form.m_fields));
 				m_bytes = await r.Content.ReadAsByteArrayAsync();
 				if (!r.IsSuccessStatusCode) m_error = (int)r.StatusCode + " " + r.ReasonPhrase;
 			}
 			catch (Exception e) { m_error = e is TaskCanceledException ? "Request timeout" : e.Message; }
+		}
+
+		static HttpClient Client()
+		{
+			string ca = Environment.GetEnvironmentVariable("GAME_CA_CERT") ?? "";
+			lock (typeof(WWW))
+			{
+				if (s_http != null && s_ca == ca) return s_http;
+				SocketsHttpHandler h = new SocketsHttpHandler();
+				if (ca != "")
+				{
+					h.SslOptions.CertificateChainPolicy = new X509ChainPolicy { TrustMode = X509ChainTrustMode.CustomRootTrust };
+					h.SslOptions.CertificateChainPolicy.CustomTrustStore.Add(X509CertificateLoader.LoadCertificateFromFile(ca));
+				}
+				s_ca = ca;
+				return s_http = new HttpClient(h) { Timeout = TimeSpan.FromSeconds(10) };
+			}
 		}
 
 		static string MapHost(string url)
