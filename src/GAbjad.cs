@@ -602,7 +602,9 @@ public class GAbjad : MonoBehaviour {
 			}
 			
 			for(int b=0;b<26;b++) {
-				abjad[b].SetControlState(UIButton.CONTROL_STATE.DISABLED);
+				if(b!=idxPlaying) {
+					abjad[b].SetControlState(UIButton.CONTROL_STATE.DISABLED);
+				}
 			}
 			
 		}	
