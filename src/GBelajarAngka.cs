@@ -246,6 +246,7 @@ public class GBelajarAngka : MonoBehaviour {
 				bobby.gotoAndStop(0); 
 
 				StopCoroutine("CallIdle");
+				StopCoroutine("TampilkanBentar");
 				PlayComment("out", 0.0f);
 				MainUrut = -5;
 				urutUI = 5;
@@ -346,7 +347,7 @@ public class GBelajarAngka : MonoBehaviour {
 				btAngka[jmlhYgDiKlik-1].StopAnim();
 				btAngka[jmlhYgDiKlik-1].gotoAndStop(0);
 				audioSfxAngka.Stop();
-				StartCoroutine(TampilkanBentar(260));
+				StartCoroutine("TampilkanBentar", 260);
 				MainUrut = 250;
 				break;
 
