@@ -63,6 +63,8 @@ public class movielogo : MonoBehaviour
 		
 		// Melakukan satu kegiatan pemutaran video singkat berikutnya.
 		playMobileMovie.Path = "Movie/Jingle-"+GlobalDefines.Instance.LANGUAGE+".ogv";
+		// Melepas delegate ini agar tidak dipanggil lagi saat video jingle selesai.
+		playMobileMovie.onFinished -= this.FinishedPlayDeveloper;
 		// Menerima satu delegate lagi dengan memanggil method(this.FinishedPlayOpening)
 		playMobileMovie.onFinished += this.FinishedPlayOpening;
 		
