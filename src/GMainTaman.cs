@@ -537,7 +537,6 @@ public class GMainTaman : MonoBehaviour {
 				CallPlaySfxLangkah();
 				objShape[2].transform.position = new Vector3(190,102,894);
 				objShape[2].PlayAnim("main-awal-kuda");
-				audioSfxLangkah.Stop();
 				
 				urutKuda = 80;
 			}
