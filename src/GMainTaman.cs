@@ -881,7 +881,6 @@ public class GMainTaman : MonoBehaviour {
 		{
 		case 20:
 			jnsShapePasir = Random.Range(1,maxRangeRandom);
-			jnsShapePasir = 5;
 			string name = getStringShape(jnsShapePasir)+"-pasir";
 
 			objShape[6] = GameObject.Find(name).GetComponent<PackedSprite>();
