@@ -1672,7 +1672,7 @@ public class GKenalBenda : MonoBehaviour
 			}
 			else if (tipeKomen == "sebutSoal")
 			{
-				soundIdx = Random.Range(1, 2);
+				soundIdx = Random.Range(1, 3);
 			}
 			else if (tipeKomen == "salah")
 			{

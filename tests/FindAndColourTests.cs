@@ -36,10 +36,10 @@ public class FindAndColourTests
 				"click objekLatar2_3", "wait 2.5", "click objekLatar2_4", "wait 3");
 			Assert.True(Shows("button objekLatar2_2 state=NORMAL anim=anim frame=1"));
 			run.Do("wait 5", "click UIBawah", "wait 2");
-			run.InOrder(Benda(0), Benda(1), "[log] cari baju", Benda(12), "[log] SALAH", Benda(44), Benda(1), "[log] cari baju", Benda(12),
+			run.InOrder(Benda(0), Benda(1), "[log] cari baju", Benda(12), "[log] SALAH", Benda(44), Benda(2), "[log] cari baju", Benda(12),
 				"[log] BENAR", "[anim] objekLatar2_1: anim", Benda(41), "[log] cari bantal", Benda(13), "[log] BENAR", "[log] cari bed", Benda(17),
 				"[log] BENAR", "[log] cari boneka", Benda(14), "[log] BENAR", "[anim] objekLatar2_4: anim", "[log] jlhBenar: 4",
-				Benda(12), Benda(13), Benda(17), Benda(14), Benda(45), Benda(1), "[log] cari lampu", Benda(8),
+				Benda(12), Benda(13), Benda(17), Benda(14), Benda(45), Benda(2), "[log] cari lampu", Benda(8),
 				"[show] UIKotakTransparan", Benda(52), "[scene] loading", "[scene] SubMenu");
 		}
 	}
