@@ -124,7 +124,7 @@ public class GKenalWarna : MonoBehaviour
 			arrWarnaYgTerpakai[i] = -5;
 		}
 		
-		jmlhDotTerisi = 1;
+		jmlhDotTerisi = 0;
 		persenDotTerisi = 0;
 		currentWarnaUser = 9;
 		triggeredOnThisDot = -5;

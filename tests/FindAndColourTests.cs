@@ -86,7 +86,7 @@ public class FindAndColourTests
 			run.Do("wait 0.5", "click Kotak3", "wait 1", "click Kotak3");
 			Paint(run, 0, 30);
 			run.Do("click Kotak5");
-			Paint(run, 31, 61);
+			Paint(run, 31, 62);
 			run.Do("wait 8", "click UIBawah", "wait 2");
 			Assert.Equal(2, run.Lines.Count(l => l == "[log] Klik"));
 			run.InOrder("[show] soal1", Warna(0), "[log] Klik", "[log] Klik", Warna(4), Warna(5), Warna(14), Warna(7),
@@ -99,19 +99,19 @@ public class FindAndColourTests
 	{
 		using (GameRun run = new GameRun().Start("GKenalWarna"))
 		{
-			// The count of painted dots starts at 1, so 61 painted of picture 1's 78 are under 80%, 62 not.
+			// 62 painted of picture 1's 78 are under 80%, 63 not.
 			run.Do("wait 1.5", "click Kotak7");
-			Paint(run, 0, 60);
+			Paint(run, 0, 61);
 			run.Do("wait 0.5");
-			Assert.True(Shows("button MaxiDot61 state=NORMAL frame=10"));
-			Paint(run, 61, 61);
+			Assert.True(Shows("button MaxiDot62 state=NORMAL frame=10"));
+			Paint(run, 62, 62);
 			run.Do("wait 0.5");
 			Assert.True(Shows("button MaxiDot77 state=NORMAL frame=7"));
 			run.Do("wait 5");
 			for (int i = 0; i < 3; i++)
 			{
 				run.Do("click Kotak" + i);
-				Paint(run, 10 * i, i < 2 ? 10 * i + 9 : 30);
+				Paint(run, 10 * i, i < 2 ? 10 * i + 9 : 31);
 			}
 			run.Do("wait 6");
 			run.InOrder(Warna(14), Warna(30), "[show] soal7", Warna(20), Warna(33), "[show] soal2");
