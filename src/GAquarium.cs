@@ -1823,7 +1823,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem13 (IUIObject obj) {
-		if(endKan6 == false && !isPlaying)
+		if(endKan6 == false && !isPlaying && kp6 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1844,7 +1844,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem14 (IUIObject obj) {
-		if(endKan7 == false && !isPlaying)
+		if(endKan7 == false && !isPlaying && kp7 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1865,7 +1865,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem15 (IUIObject obj) {
-		if(endKan8 == false && !isPlaying)
+		if(endKan8 == false && !isPlaying && kp8 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1886,7 +1886,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem16 (IUIObject obj) {
-		if(endKan9 == false && !isPlaying)
+		if(endKan9 == false && !isPlaying && kp9 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1907,7 +1907,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem17 (IUIObject obj) {
-		if(endKan10 == false && !isPlaying)
+		if(endKan10 == false && !isPlaying && kp10 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1928,7 +1928,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem18 (IUIObject obj) {
-		if(endKan11 == false && !isPlaying)
+		if(endKan11 == false && !isPlaying && kp11 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1949,7 +1949,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem19 (IUIObject obj) {
-		if(endKan12 == false && !isPlaying)
+		if(endKan12 == false && !isPlaying && kp12 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1970,7 +1970,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem20 (IUIObject obj) {
-		if(endKan13 == false && !isPlaying)
+		if(endKan13 == false && !isPlaying && kp13 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -1991,7 +1991,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem21 (IUIObject obj) {
-		if(endKan14 == false && !isPlaying)
+		if(endKan14 == false && !isPlaying && kp14 != null)
 		{
 			PlayComment("animIkan", 0);
 			
@@ -2012,7 +2012,7 @@ public class GAquarium : MonoBehaviour {
 	}
 	
 	public void klikItem22 (IUIObject obj) {
-		if(endKan15 == false && !isPlaying)
+		if(endKan15 == false && !isPlaying && kp15 != null)
 		{
 			PlayComment("animIkan", 0);
 			
