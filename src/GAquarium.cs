@@ -207,7 +207,7 @@ public class GAquarium : MonoBehaviour {
 		endKan15 = false;
 
 		int randoYIkan = 0;
-		randoYIkan = Random.Range(1, 3);
+		randoYIkan = Random.Range(1, 4);
 		if(randoYIkan == 1)
 		{
 			saveYIkan1 = 150;
@@ -224,7 +224,7 @@ public class GAquarium : MonoBehaviour {
 		statusIkan1 = "jalan";
 		kp1 = AnimatePosition.Do(myItem[8].gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan1, saveYIkan1,860), EZAnimation.linear,15,0,null, lagiIkan1);
 		
-		randoYIkan =  Random.Range(1, 3);
+		randoYIkan =  Random.Range(1, 4);
 		if(randoYIkan == 1)
 		{
 			saveYIkan2 = 150;
@@ -241,7 +241,7 @@ public class GAquarium : MonoBehaviour {
 		statusIkan2 = "jalan";
 		kp2 = AnimatePosition.Do(myItem[9].gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan2, saveYIkan2,860), EZAnimation.linear,20,0,null, lagiIkan2);
 		
-		randoYIkan =  Random.Range(1, 3);
+		randoYIkan =  Random.Range(1, 4);
 		if(randoYIkan == 1)
 		{
 			saveYIkan3 = 150;
@@ -258,7 +258,7 @@ public class GAquarium : MonoBehaviour {
 		statusIkan3 = "jalan";
 		kp3 = AnimatePosition.Do(myItem[10].gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan3, saveYIkan3,860), EZAnimation.linear,25,0,null, lagiIkan3);
 		
-		randoYIkan =  Random.Range(1, 3);
+		randoYIkan =  Random.Range(1, 4);
 		if(randoYIkan == 1)
 		{
 			saveYIkan4 = 150;
@@ -904,7 +904,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan1 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan7 = 150;
@@ -950,7 +950,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan2 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan8 = 150;
@@ -994,7 +994,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan3 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan9 = 150;
@@ -1040,7 +1040,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan4 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan10 = 150;
@@ -1086,7 +1086,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan5 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan11 = 150;
@@ -1132,7 +1132,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan6 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan4 = 150;
@@ -1178,7 +1178,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan7 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan13 = 150;
@@ -1222,7 +1222,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan8 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan14 = 150;
@@ -1268,7 +1268,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan9 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan15 = 150;
@@ -1314,7 +1314,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan10 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan6 = 150;
@@ -1360,7 +1360,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan11 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan12 = 150;
@@ -1406,7 +1406,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan12 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan5 = 150;
@@ -1452,7 +1452,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan13 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan1 = 150;
@@ -1498,7 +1498,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan14 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan2 = 150;
@@ -1544,7 +1544,7 @@ public class GAquarium : MonoBehaviour {
 				arahIkan15 = "kiri";
 			}
 			
-			int randoYIkan = Random.Range(1,3);
+			int randoYIkan = Random.Range(1,4);
 			if(randoYIkan == 1)
 			{
 				saveYIkan3 = 150;
