@@ -430,13 +430,13 @@ public class GAquarium : MonoBehaviour {
 								panjang = 800 - (400-(temp3.transform.position.x));
 							}
 							else{
-								panjang = 400 - Mathf.Abs(temp3.transform.position.x);
+								panjang = 500 - Mathf.Abs(temp3.transform.position.x);
 							}
 						}
 						else{
 							if(temp3.transform.position.x >= 0)
 							{
-								panjang = 400 - Mathf.Abs(temp3.transform.position.x);
+								panjang = 530 - Mathf.Abs(temp3.transform.position.x);
 							}
 							else{
 								panjang = 800 - (400-Mathf.Abs(temp3.transform.position.x));
@@ -461,13 +461,13 @@ public class GAquarium : MonoBehaviour {
 								panjang = 800 - (400-(temp8.transform.position.x));
 							}
 							else{
-								panjang = 400 - Mathf.Abs(temp8.transform.position.x);
+								panjang = 500 - Mathf.Abs(temp8.transform.position.x);
 							}
 						}
 						else{
 							if(temp8.transform.position.x >= 0)
 							{
-								panjang = 400 - Mathf.Abs(temp8.transform.position.x);
+								panjang = 530 - Mathf.Abs(temp8.transform.position.x);
 							}
 							else{
 								panjang = 800 - (400-Mathf.Abs(temp8.transform.position.x));
@@ -492,13 +492,13 @@ public class GAquarium : MonoBehaviour {
 								panjang = 800 - (400-(temp13.transform.position.x));
 							}
 							else{
-								panjang = 400 - Mathf.Abs(temp13.transform.position.x);
+								panjang = 500 - Mathf.Abs(temp13.transform.position.x);
 							}
 						}
 						else{
 							if(temp13.transform.position.x >= 0)
 							{
-								panjang = 400 - Mathf.Abs(temp13.transform.position.x);
+								panjang = 530 - Mathf.Abs(temp13.transform.position.x);
 							}
 							else{
 								panjang = 800 - (400-Mathf.Abs(temp13.transform.position.x));
@@ -523,13 +523,13 @@ public class GAquarium : MonoBehaviour {
 								panjang = 800 - (400-(temp5.transform.position.x));
 							}
 							else{
-								panjang = 400 - Mathf.Abs(temp5.transform.position.x);
+								panjang = 500 - Mathf.Abs(temp5.transform.position.x);
 							}
 						}
 						else{
 							if(temp5.transform.position.x >= 0)
 							{
-								panjang = 400 - Mathf.Abs(temp5.transform.position.x);
+								panjang = 530 - Mathf.Abs(temp5.transform.position.x);
 							}
 							else{
 								panjang = 800 - (400-Mathf.Abs(temp5.transform.position.x));
@@ -554,13 +554,13 @@ public class GAquarium : MonoBehaviour {
 								panjang = 800 - (400-(temp10.transform.position.x));
 							}
 							else{
-								panjang = 400 - Mathf.Abs(temp10.transform.position.x);
+								panjang = 500 - Mathf.Abs(temp10.transform.position.x);
 							}
 						}
 						else{
 							if(temp10.transform.position.x >= 0)
 							{
-								panjang = 400 - Mathf.Abs(temp10.transform.position.x);
+								panjang = 530 - Mathf.Abs(temp10.transform.position.x);
 							}
 							else{
 								panjang = 800 - (400-Mathf.Abs(temp10.transform.position.x));
@@ -585,13 +585,13 @@ public class GAquarium : MonoBehaviour {
 								panjang = 800 - (400-(temp15.transform.position.x));
 							}
 							else{
-								panjang = 400 - Mathf.Abs(temp15.transform.position.x);
+								panjang = 500 - Mathf.Abs(temp15.transform.position.x);
 							}
 						}
 						else{
 							if(temp15.transform.position.x >= 0)
 							{
-								panjang = 400 - Mathf.Abs(temp15.transform.position.x);
+								panjang = 530 - Mathf.Abs(temp15.transform.position.x);
 							}
 							else{
 								panjang = 800 - (400-Mathf.Abs(temp15.transform.position.x));
