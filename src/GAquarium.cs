@@ -2038,6 +2038,7 @@ public class GAquarium : MonoBehaviour {
 		{
 				print("masuk enddddd");
 			kp1.End();
+			dur = (750 - Mathf.Abs(temp1.transform.position.x)) / 50;
 		}
 		else
 		{
@@ -2072,6 +2073,7 @@ public class GAquarium : MonoBehaviour {
 		if(Mathf.Abs(temp6.transform.position.x) >= 450)
 		{
 			kp6.End();
+			dur = (750 - Mathf.Abs(temp6.transform.position.x)) / 50;
 		}
 		else
 		{
@@ -2106,6 +2108,7 @@ public class GAquarium : MonoBehaviour {
 		if(Mathf.Abs(temp11.transform.position.x) >= 450)
 		{
 			kp11.End();
+			dur = (750 - Mathf.Abs(temp11.transform.position.x)) / 50;
 		}
 		else
 		{
@@ -2141,6 +2144,7 @@ public class GAquarium : MonoBehaviour {
 		if(Mathf.Abs(temp2.transform.position.x) >= 450)
 		{
 			kp2.End();
+			dur = (750 - Mathf.Abs(temp2.transform.position.x)) / 50;
 		}
 		else
 		{
@@ -2178,6 +2182,7 @@ public class GAquarium : MonoBehaviour {
 		if(Mathf.Abs(temp7.transform.position.x) >= 450)
 		{
 			kp7.End();
+			dur = (750 - Mathf.Abs(temp7.transform.position.x)) / 50;
 		}
 		else
 		{
@@ -2212,6 +2217,7 @@ public class GAquarium : MonoBehaviour {
 		if(Mathf.Abs(temp12.transform.position.x) >= 450)
 		{
 			kp12.End();
+			dur = (750 - Mathf.Abs(temp12.transform.position.x)) / 50;
 		}
 		else
 		{
