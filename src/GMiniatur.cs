@@ -1440,7 +1440,7 @@ public class GMiniatur : MonoBehaviour {
         {
             PlayComment("animasi", 0);
             boleKlikMerah = true;
-            mauKemana = Random.Range(1, 2);
+            mauKemana = Random.Range(1, 3);
             if (mauKemana == 1)
             {
                 if (idxWarnaLampu == 3)
