@@ -446,7 +446,6 @@ public class GMiniatur : MonoBehaviour {
                 if (idxWarnaLampu == 3)
                 {
                     mauKemana = Random.Range(1, 4);
-                    mauKemana = 3;
                     if (mauKemana == 1)
                     {
                         animateObjek4[6] = AnimatePosition.Do(objek4[6].gameObject, EZAnimation.ANIM_MODE.To, new Vector3(293.4254f, 353.1447f, objek4[6].transform.position.z), EZAnimation.linear, 2, 0, null, selesaiMerahJalan);
