@@ -68,7 +68,7 @@ public static partial class Scenes
 			new[] { "asap", "jalan*" }, new[] { "jalan*" }, new[] { "jalan*" }, new[] { "jalan*", "darat" }, new[] { "jalan*" }, new[] { "menghilang" },
 			new[] { "terbang*", "marah" }, new[] { "anim" }, new[] { "awal", "terbang*" }, new[] { "terbang" }, new[] { "awal", "terbang*" }, new[] { "terbang" },
 			new[] { "angkut", "jalanMaju", "ban", "jalanMundur" }, new string[0], new string[0], new[] { "tuangPergi", "datangPergi" },
-			new string[0], new string[0], new string[0], new string[0], new string[0], new string[0], new[] { "masuk", "keluar1" }, new string[0],
+			new string[0], new string[0], new string[0], new string[0], new string[0], new string[0], new[] { "masuk", "keluar1", "cuci", "keluarCuci" }, new[] { "anim" },
 			new[] { "anim*" }, new[] { "anim*", "jalan" }, new[] { "jalan1", "layar*", "sampai2" }, new[] { "lompat", "pergi*", "datang*", "balik" } };
 		float[] parked = { 350.0098f, -415.4108f, -527.3177f, 2f, 448.4113f, 144f, -470.2982f, 207.561f, -123.6314f, -384.3091f, 485f, 147f,
 			-466.2401f, 35f, -243.7148f, 431.3436f, 334.8592f, -427.0817f, -219.984f, 220.7815f, 342.6672f, -427.508f, -218.7971f, 220.1836f };
