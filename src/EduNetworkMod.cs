@@ -154,7 +154,7 @@ public class EduNetworkMod : MonoBehaviour{
 
 		try{
 		if(	WelrenoWWW.text.Contains("Error") || WelrenoWWW.text.Contains("ERROR")){//Some Error Occured
-			if(FailedD != null){ string returnStr = WelrenoWWW.text; FailedD.Invoke(URI_Decode(returnStr)); }
+			if(FailedD != null){ FailedD.Invoke(URI_Decode(WelrenoWWW.text)); }
 		}else if(WelrenoWWW.text.Trim() == string.Empty){
 			if(NullValueD != null){ NullValueD.Invoke(); }
 		}else{		

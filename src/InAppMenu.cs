@@ -53,7 +53,7 @@ public class InAppMenu : MonoBehaviour {
 	void clickBuy( IUIObject obj ){
 		if(!this.SFX.isPlaying){
 			this.SFX.Play();
-			MaxiLauncher q = (Instantiate( Resources.Load("Launcher/Launcher", typeof(MaxiLauncher) )) as MaxiLauncher); q.Init( BuyFromGP, BuyFromSaldo );
+			(Instantiate( Resources.Load("Launcher/Launcher", typeof(MaxiLauncher) )) as MaxiLauncher).Init( BuyFromGP, BuyFromSaldo );
 		}
 	}
 
