@@ -38,11 +38,11 @@ public class SubMenu_Collid : MonoBehaviour {
 			// Melakukan pengecekan jika icon sedang tidak beranimasi maka....
 			if( !mySpriteAnim.IsAnimating() ){
 				// Mengambil nomor icon dari nama objek dan dipindah menjadi integer
-				int numberLengthMin = mySpriteAnim.name.Length-5; int aa;
+				int numberLengthMin = mySpriteAnim.name.Length-5; int iconIndex;
 				string toNumber = mySpriteAnim.name.Substring(5, numberLengthMin);
-				int.TryParse(toNumber, out aa);
+				int.TryParse(toNumber, out iconIndex);
 				mySpriteAnim.playAnimCode("anim");
-				MainScript.sfxList[aa].Play();
+				MainScript.sfxList[iconIndex].Play();
 			}
 		}
 	}
