@@ -21,15 +21,15 @@ public class Popup
     {
         // Hashing a fixed name gives a control id, so the current event type can be read for this
         // control alone.
-        int hash = GUIUtility.GetControlID(popupListHash, FocusType.Passive);
+        int controlID = GUIUtility.GetControlID(popupListHash, FocusType.Passive);
         bool clicked = false;
 
-        switch (Event.current.GetTypeForControl(hash))
+        switch (Event.current.GetTypeForControl(controlID))
         {
             case EventType.MouseDown:
                 if (position.Contains(Event.current.mousePosition))
                 {
-                    GUIUtility.hotControl = hash;
+                    GUIUtility.hotControl = controlID;
                     showList = true;
                 }
                 break;
