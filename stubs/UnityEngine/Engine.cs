@@ -32,7 +32,7 @@ namespace UnityEngine
 
 		static readonly List<GameObject> s_objects = new List<GameObject>();
 		static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
-		static readonly List<Object> s_destroyNow = new List<Object>();
+		static readonly List<Object> s_pendingDestroys = new List<Object>();
 		static string s_pendingLoad;
 		static bool s_quitSent;
 		static double s_gameTime, s_audioTime;
@@ -66,7 +66,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in s_objects) Kill(go);
 			s_objects.Clear(); s_behaviours.Clear(); s_coroutines.Clear(); s_invokes.Clear();
-			s_destroyNow.Clear(); s_loaded.Clear(); s_touching.Clear();
+			s_pendingDestroys.Clear(); s_loaded.Clear(); s_touching.Clear();
 			s_pendingLoad = null; s_sceneSizes = null; s_ctx = null; s_building = 0; s_quitSent = false; QuitRequested = false;
 			s_gameTime = s_audioTime = 0;
 			Time.s_time = Time.s_deltaTime = 0; Time.s_timeScale = 1f; Time.s_frameCount = 0;
@@ -243,15 +243,15 @@ namespace UnityEngine
 
 		internal static void DestroyLater(Object obj)
 		{
-			if (obj != null) s_destroyNow.Add(obj);
+			if (obj != null) s_pendingDestroys.Add(obj);
 		}
 
 		static void FlushDestroys()
 		{
-			while (s_destroyNow.Count > 0)
+			while (s_pendingDestroys.Count > 0)
 			{
-				Object[] list = s_destroyNow.ToArray();
-				s_destroyNow.Clear();
+				Object[] list = s_pendingDestroys.ToArray();
+				s_pendingDestroys.Clear();
 				foreach (Object o in list) DestroyNow(o);
 			}
 			s_objects.RemoveAll(go => go.m_destroyed);

@@ -31,7 +31,7 @@ namespace UnityEngine
 		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }
 
-		internal Object CloneAsset() { Object o = (Object)MemberwiseClone(); return o; }
+		internal Object CloneAsset() { return (Object)MemberwiseClone(); }
 	}
 
 	// Marks a class of a stand-in (EZ GUI, plug-ins) so the scene builder fills no placeholders into the
