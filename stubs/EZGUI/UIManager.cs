@@ -296,7 +296,7 @@ public class UIManager : MonoBehaviour
 		try { d.m_dragDropDelegate(new EZDragDropParams(evt, d)); } catch (Exception e) { Debug.LogException(e); }
 	}
 
-	// ---- screen and world (the contract's camera: one unit a pixel, origin at the screen centre) ----
+	// ---- screen and world (as the Camera stand-in: one unit a pixel, origin at the screen centre) ----
 
 	static Vector3 ToWorld(Vector3 screen)
 	{

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine's coroutine types: Coroutine, YieldInstruction, WaitForSeconds, WaitForEndOfFrame.
-// The scheduler is in Engine (Engine.Coroutines.cs).
+// The scheduler is in Engine (EngineMessages.cs).
 using System.Collections;
 
 namespace UnityEngine
