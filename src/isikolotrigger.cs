@@ -20,9 +20,9 @@ public class isikolotrigger : MonoBehaviour {
 			// Jika mouse ada di atas dot ini, dot ini yang diwarnai.
 			if(collider.bounds.Contains(new Vector3(mousePos.x, mousePos.y, transform.position.z))){
 				// Mengambil nomor dot dari nama objek (MaxiDot0..MaxiDot79) dan dipindah menjadi integer
-				int aa;
-				int.TryParse(name.Substring(7), out aa);
-				MainScript.triggeredOnThisDot = aa;
+				int nomorDot;
+				int.TryParse(name.Substring(7), out nomorDot);
+				MainScript.triggeredOnThisDot = nomorDot;
 				MainScript.Menggambar();
 			}
 		}
