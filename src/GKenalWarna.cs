@@ -66,7 +66,7 @@ public class GKenalWarna : MonoBehaviour
 		for (int i = 0; i < maxbuttonSoal; i++)
 		{
 			bt = "soal" + i.ToString();
-			buttonSoal[i] = GameObject.Find(bt).GetComponent<UIButton>() as UIButton;
+			buttonSoal[i] = GameObject.Find(bt).GetComponent<UIButton>();
 			buttonSoal[i].Hide(true);
 			arrSoal[i] = i;
 		}
@@ -82,7 +82,7 @@ public class GKenalWarna : MonoBehaviour
 			arrSoal[rand1] = arrSoal[rand2];
 			arrSoal[rand2] = randomTemp;
 			bt = "Kotak" + i.ToString();
-			buttonTintaWarna[i] = GameObject.Find(bt).GetComponent<UIButton>() as UIButton;
+			buttonTintaWarna[i] = GameObject.Find(bt).GetComponent<UIButton>();
 			buttonTintaWarna[i].AddValueChangedDelegate(GantiWarna);	
 		}
 		
