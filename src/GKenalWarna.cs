@@ -46,7 +46,6 @@ public class GKenalWarna : MonoBehaviour
 	public UIButton UIKotakTransparan;	
 	public UIButton[] userInterface= new UIButton[5];
 	
-	static private Dictionary<string, int> bn;
 	// Use this for initialization
 	void  Start (){			
 		urutUI = 0;
