@@ -421,7 +421,7 @@ public class GAquarium : MonoBehaviour {
 					{
 						isPlaying = false;
 						endKan3 = false;
-						((AutoSpriteBase)((PackedSprite)temp3.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp3.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						
 						if(arahIkan3 == "kiri")
 						{
@@ -453,7 +453,7 @@ public class GAquarium : MonoBehaviour {
 					{
 						isPlaying = false;
 						endKan8 = false;
-						((AutoSpriteBase)((PackedSprite)temp8.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp8.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan8 == "kiri")
 						{
 							if(temp8.transform.position.x >= 0)
@@ -484,7 +484,7 @@ public class GAquarium : MonoBehaviour {
 					{
 						isPlaying = false;
 						endKan13 = false;
-						((AutoSpriteBase)((PackedSprite)temp13.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp13.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan13 == "kiri")
 						{
 							if(temp13.transform.position.x >= 0)
@@ -515,7 +515,7 @@ public class GAquarium : MonoBehaviour {
 					{
 						isPlaying = false;
 						endKan5 = false;
-						((AutoSpriteBase)((PackedSprite)temp5.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp5.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan5 == "kiri")
 						{
 							if(temp5.transform.position.x >= 0)
@@ -546,7 +546,7 @@ public class GAquarium : MonoBehaviour {
 					{
 						isPlaying = false;
 						endKan10 = false;
-						((AutoSpriteBase)((PackedSprite)temp10.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp10.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan10 == "kiri")
 						{
 							if(temp10.transform.position.x >= 0)
@@ -577,7 +577,7 @@ public class GAquarium : MonoBehaviour {
 					{
 						isPlaying = false;
 						endKan15 = false;
-						((AutoSpriteBase)((PackedSprite)temp15.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp15.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan15 == "kiri")
 						{
 							if(temp15.transform.position.x >= 0)
@@ -606,7 +606,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 8)
 					{
 						endKan1 = false;
-						((AutoSpriteBase)((PackedSprite)temp1.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp1.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan1 == "kiri")
 						{
 							kp1 = AnimatePosition.Do(temp1.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp1.transform.position.x - 75, temp1.transform.position.y,860), EZAnimation.linear,0.1f,0,null, lariKecil);
@@ -621,7 +621,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 13)
 					{
 						endKan6 = false;
-						((AutoSpriteBase)((PackedSprite)temp6.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp6.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan6 == "kiri")
 						{
 							kp6 = AnimatePosition.Do(temp6.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp6.transform.position.x - 75, temp6.transform.position.y,860), EZAnimation.linear,0.1f,0,null, lariKecil2);
@@ -636,7 +636,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 18)
 					{
 						endKan11 = false;
-						((AutoSpriteBase)((PackedSprite)temp11.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp11.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan11 == "kiri")
 						{
 							kp11 = AnimatePosition.Do(temp11.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp11.transform.position.x - 75, temp11.transform.position.y,860), EZAnimation.linear,0.1f,0,null, lariKecil3);
@@ -651,7 +651,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 9)
 					{
 						endKan2 = false;
-						((AutoSpriteBase)((PackedSprite)temp2.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp2.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan2 == "kiri")
 						{
 							kp2 = AnimatePosition.Do(temp2.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp2.transform.position.x - 75, temp2.transform.position.y,860), EZAnimation.linear,0.1f,0,null, lariKecil4);
@@ -666,7 +666,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 14)
 					{
 						endKan7 = false;
-						((AutoSpriteBase)((PackedSprite)temp7.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp7.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan7 == "kiri")
 						{
 							kp7 = AnimatePosition.Do(temp7.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp7.transform.position.x - 75, temp7.transform.position.y,860), EZAnimation.linear,0.1f,0,null, lariKecil5);
@@ -681,7 +681,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 19)
 					{
 						endKan12 = false;
-						((AutoSpriteBase)((PackedSprite)temp12.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+						((PackedSprite)temp12.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 						if(arahIkan12 == "kiri")
 						{
 							kp12 = AnimatePosition.Do(temp12.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp12.transform.position.x - 75, temp12.transform.position.y,860), EZAnimation.linear,0.1f,0,null, lariKecil6);
@@ -696,7 +696,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 11)
 					{
 						endKan4 = false;
-						((AutoSpriteBase)((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim2");
+						((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim2");
 						print("arah: "+arahIkan4);
 						if(arahIkan4 == "kiri")
 						{
@@ -714,7 +714,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 16)
 					{
 						endKan9 = false;
-						((AutoSpriteBase)((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim2");
+						((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim2");
 						if(arahIkan9 == "kiri")
 						{
 							kp9 = AnimatePosition.Do(temp9.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp9.transform.position.x + 400, temp9.transform.position.y,860), EZAnimation.linear,4,0,null, joget2);
@@ -729,7 +729,7 @@ public class GAquarium : MonoBehaviour {
 					else if(idxPlaying == 21)
 					{
 						endKan14 = false;
-						((AutoSpriteBase)((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim2");
+						((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim2");
 						if(arahIkan14 == "kiri")
 						{
 							kp14 = AnimatePosition.Do(temp14.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(temp14.transform.position.x + 400, temp14.transform.position.y,860), EZAnimation.linear,4,0,null, joget3);
@@ -752,7 +752,7 @@ public class GAquarium : MonoBehaviour {
 					PlaySFX(15, 0);
 					
 					myUdang.Hide(false);
-					((AutoSpriteBase)myUdang).PlayAnim("anim");
+					myUdang.PlayAnim("anim");
 					
 					urut = 26;
 				}
@@ -777,14 +777,14 @@ public class GAquarium : MonoBehaviour {
 	{
 		print("aa");
 		myMata1.Hide(false);
-		(myMata1).PlayAnim("anim");
+		myMata1.PlayAnim("anim");
 	}
 	
 	void mataKu2()
 	{
 		print("bb");
 		myMata2.Hide(false);
-		(myMata2).PlayAnim("anim");
+		myMata2.PlayAnim("anim");
 	}
 		
 	public void lagiAnim1 (EZAnimation anim) {
@@ -1578,7 +1578,7 @@ public class GAquarium : MonoBehaviour {
 		{
 			PlaySFX(13, 0);
 			
-			((AutoSpriteBase)((PackedSprite)myItem[0].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)myItem[0].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 0;
 		}
@@ -1589,7 +1589,7 @@ public class GAquarium : MonoBehaviour {
 		{
 			PlaySFX(14, 0);
 			
-			((AutoSpriteBase)((PackedSprite)myItem[1].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)myItem[1].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 1;
 			
@@ -1602,7 +1602,7 @@ public class GAquarium : MonoBehaviour {
 		{
 			int randos = Random.Range(1,3);
 			
-			((AutoSpriteBase)((PackedSprite)myItem[2].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim"+randos);
+			((PackedSprite)myItem[2].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim"+randos);
 			isPlaying = true;
 			idxPlaying = 2;
 			
@@ -1622,7 +1622,7 @@ public class GAquarium : MonoBehaviour {
 		{
 			int randos = Random.Range(1,3);
 			
-			((AutoSpriteBase)((PackedSprite)myItem[3].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim"+randos);
+			((PackedSprite)myItem[3].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim"+randos);
 			isPlaying = true;
 			idxPlaying = 3;
 			
@@ -1643,7 +1643,7 @@ public class GAquarium : MonoBehaviour {
 			PlaySFX(16, 0);
 			
 			((PackedSprite)myItem[4].GetComponentInChildren(typeof(PackedSprite))).Hide(false);
-			((AutoSpriteBase)((PackedSprite)myItem[4].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)myItem[4].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 4;
 		}
@@ -1670,7 +1670,7 @@ public class GAquarium : MonoBehaviour {
 				((PackedSprite)myItem[5].GetComponentInChildren(typeof(PackedSprite))).transform.position = new Vector3(-190,90,865);
 			}
 			
-			((AutoSpriteBase)((PackedSprite)myItem[5].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim"+randos);
+			((PackedSprite)myItem[5].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim"+randos);
 			isPlaying = true;
 			idxPlaying = 5;
 		}
@@ -1680,7 +1680,7 @@ public class GAquarium : MonoBehaviour {
 		if(!((PackedSprite)myItem[6].GetComponentInChildren(typeof(PackedSprite))).IsAnimating() && !isPlaying)
 		{
 			myMata1.Hide(true);
-			((AutoSpriteBase)myMata1).StopAnim();
+			myMata1.StopAnim();
 			int randos = Random.Range(1,4);
 			randos = 3;
 			if(randos == 1)
@@ -1699,7 +1699,7 @@ public class GAquarium : MonoBehaviour {
 				((PackedSprite)myItem[6].GetComponentInChildren(typeof(PackedSprite))).transform.position = new Vector3(-130,10,865);
 			}
 			
-			((AutoSpriteBase)((PackedSprite)myItem[6].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim"+randos);
+			((PackedSprite)myItem[6].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim"+randos);
 			isPlaying = true;
 			idxPlaying = 6;
 		}
@@ -1710,8 +1710,8 @@ public class GAquarium : MonoBehaviour {
 		{
 			PlaySFX(3, 0);
 			myMata2.Hide(true);
-			((AutoSpriteBase)myMata2).StopAnim();
-			((AutoSpriteBase)((PackedSprite)myItem[7].GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			myMata2.StopAnim();
+			((PackedSprite)myItem[7].GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 7;
 		}
@@ -1730,7 +1730,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp1Pos = temp1.transform.position;
 			kp1.End();
 			temp1.transform.position = temp1Pos;
-			((AutoSpriteBase)((PackedSprite)temp1.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp1.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 8;
 			
@@ -1751,7 +1751,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp2Pos = temp2.transform.position;
 			kp2.End();
 			temp2.transform.position = temp2Pos;
-			((AutoSpriteBase)((PackedSprite)temp2.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp2.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 9;
 			
@@ -1772,7 +1772,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp3Pos = temp3.transform.position;
 			kp3.End();
 			temp3.transform.position = temp3Pos;
-			((AutoSpriteBase)((PackedSprite)temp3.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp3.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 10;
 			
@@ -1793,7 +1793,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp4Pos = temp4.transform.position;
 			kp4.End();
 			temp4.transform.position = temp4Pos;
-			((AutoSpriteBase)((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 11;
 			
@@ -1814,7 +1814,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp5Pos = temp5.transform.position;
 			kp5.End();
 			temp5.transform.position = temp5Pos;
-			((AutoSpriteBase)((PackedSprite)temp5.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp5.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 12;
 			
@@ -1835,7 +1835,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp6Pos = temp6.transform.position;
 			kp6.End();
 			temp6.transform.position = temp6Pos;
-			((AutoSpriteBase)((PackedSprite)temp6.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp6.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 13;
 			
@@ -1856,7 +1856,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp7Pos = temp7.transform.position;
 			kp7.End();
 			temp7.transform.position = temp7Pos;
-			((AutoSpriteBase)((PackedSprite)temp7.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp7.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 14;
 			
@@ -1877,7 +1877,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp8Pos = temp8.transform.position;
 			kp8.End();
 			temp8.transform.position = temp8Pos;
-			((AutoSpriteBase)((PackedSprite)temp8.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp8.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 15;
 			
@@ -1898,7 +1898,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp9Pos = temp9.transform.position;
 			kp9.End();
 			temp9.transform.position = temp9Pos;
-			((AutoSpriteBase)((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 16;
 			
@@ -1919,7 +1919,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp10Pos = temp10.transform.position;
 			kp10.End();
 			temp10.transform.position = temp10Pos;
-			((AutoSpriteBase)((PackedSprite)temp10.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp10.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 17;
 			
@@ -1940,7 +1940,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp11Pos = temp11.transform.position;
 			kp11.End();
 			temp11.transform.position = temp11Pos;
-			((AutoSpriteBase)((PackedSprite)temp11.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp11.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 18;
 			
@@ -1961,7 +1961,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp12Pos = temp12.transform.position;
 			kp12.End();
 			temp12.transform.position = temp12Pos;
-			((AutoSpriteBase)((PackedSprite)temp12.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp12.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 19;
 			
@@ -1982,7 +1982,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp13Pos = temp13.transform.position;
 			kp13.End();
 			temp13.transform.position = temp13Pos;
-			((AutoSpriteBase)((PackedSprite)temp13.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp13.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 20;
 			
@@ -2003,7 +2003,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp14Pos = temp14.transform.position;
 			kp14.End();
 			temp14.transform.position = temp14Pos;
-			((AutoSpriteBase)((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 21;
 			
@@ -2024,7 +2024,7 @@ public class GAquarium : MonoBehaviour {
 			Vector3 temp15Pos = temp15.transform.position;
 			kp15.End();
 			temp15.transform.position = temp15Pos;
-			((AutoSpriteBase)((PackedSprite)temp15.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim");
+			((PackedSprite)temp15.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim");
 			isPlaying = true;
 			idxPlaying = 22;
 			
@@ -2270,14 +2270,14 @@ public class GAquarium : MonoBehaviour {
 		}
 		
 		dur = panjang / 50;
-		((AutoSpriteBase)((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+		((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 		
 		kp4 = AnimatePosition.Do(temp4.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan4, saveYIkan4,860), EZAnimation.linear,dur,0,null, lagiIkan4);
 		urut = 20;
 	}
 	
 	public void joget1 (EZAnimation anim) {
-		((AutoSpriteBase)((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim3");
+		((PackedSprite)temp4.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim3");
 		urutHipHop = 1;
 	}
 
@@ -2304,14 +2304,14 @@ public class GAquarium : MonoBehaviour {
 		}
 		
 		dur = panjang / 50;
-		((AutoSpriteBase)((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+		((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 		
 		kp9 = AnimatePosition.Do(temp9.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan9, saveYIkan9,860), EZAnimation.linear,dur,0,null, lagiIkan9);
 		urut = 20;
 	}
 	
 	public void joget2 (EZAnimation anim) {
-		((AutoSpriteBase)((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim3");
+		((PackedSprite)temp9.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim3");
 		urutHipHop = 2;
 	}
 	
@@ -2338,14 +2338,14 @@ public class GAquarium : MonoBehaviour {
 		}
 		
 		dur = panjang / 50;
-		((AutoSpriteBase)((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("jalan");
+		((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("jalan");
 		
 		kp14 = AnimatePosition.Do(temp14.gameObject, EZAnimation.ANIM_MODE.To, new Vector3(saveXIkan14, saveYIkan14,860), EZAnimation.linear,dur,0,null, lagiIkan14);
 		urut = 20;
 	}
 	
 	public void joget3 (EZAnimation anim) {
-		((AutoSpriteBase)((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite)))).PlayAnim("anim3");
+		((PackedSprite)temp14.GetComponentInChildren(typeof(PackedSprite))).PlayAnim("anim3");
 		urutHipHop = 3;
 	}
 	
