@@ -16,7 +16,7 @@ public class GMiniatur_Trigger : MonoBehaviour {
 		if(objCollid.collider.name.Length >= 7 && objCollid.collider.name.Substring(0, 7) == "pesawat"){
 			gameMiniatur.savePosBurung = GetComponent<UIButtonMaxi>().transform.position;
 			gameMiniatur.paksaMasuk = false;
-			((EZAnimation)gameMiniatur.animateObjek2[0]).End();
+			gameMiniatur.animateObjek2[0].End();
 		}
 	}
 }
