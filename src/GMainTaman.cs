@@ -1409,13 +1409,11 @@ public class GMainTaman : MonoBehaviour {
 				break;
 			case "geometri":
 			{
-				int nilRandom = Random.Range(1,3); 
-				urutSuara = nilRandom;
+				urutSuara = Random.Range(1,3);
 			}break;
 			case "no-respon":
 			{
-				int nilRandom = Random.Range(3,5); 
-				urutSuara = nilRandom;
+				urutSuara = Random.Range(3,5);
 			}
 				
 				break;
