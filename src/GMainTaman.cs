@@ -1367,12 +1367,12 @@ public class GMainTaman : MonoBehaviour {
 	
 	void CallPlaySfxLangkah()
 	{
-		bool CekTempCount = false;
+		bool adaSfxLangkah = false;
 		for(int i=0; i<(maxSfx); i++)
 		{
 			if(MoPlaySfxLangkah[i] == true)
 			{
-				CekTempCount = true;
+				adaSfxLangkah = true;
 				if(audioSfxLangkah.isPlaying == false)
 				{
 					audioSfxLangkah.loop = true;
@@ -1381,7 +1381,7 @@ public class GMainTaman : MonoBehaviour {
 				break;
 			}
 		}
-		if(CekTempCount == false)
+		if(adaSfxLangkah == false)
 		{
 			for(int i=0; i<(maxSfx); i++)
 			{
