@@ -497,22 +497,22 @@ public class GMakananKesukaan : MonoBehaviour {
 			}
 			else if (tipeKomen =="salah")   {
 			
-				var a = Random.Range(1, 4);
+				var randKomen = Random.Range(1, 4);
 			
-				if (a == 1) {
+				if (randKomen == 1) {
 	
 					indexIndo = 1;
 					indexEng = 1;
 					
 					bobby.playAnimCode("bb107"+gameLang);
 					
-				} else if (a == 2) {
+				} else if (randKomen == 2) {
 					
 					indexIndo = 2;
 					indexEng = 2;
 					bobby.playAnimCode("bb108"+gameLang);
 	
-				} else if (a == 3) {
+				} else if (randKomen == 3) {
 						indexIndo = 3;
 						indexEng = 3;
 						
@@ -521,21 +521,21 @@ public class GMakananKesukaan : MonoBehaviour {
 				}
 			} else if (tipeKomen =="benar")   {
 				
-				var a = Random.Range(4, 7);
+				var randKomen = Random.Range(4, 7);
 			
-				if (a == 4) {
+				if (randKomen == 4) {
 	
 					indexIndo = 4;
 					indexEng = 4;
 					bobby.playAnimCode("bb110"+gameLang);
 	
-				} else if (a == 5) {
+				} else if (randKomen == 5) {
 
 					indexIndo = 5;
 					indexEng = 5;
 					bobby.playAnimCode("bb111"+gameLang);
 	
-				} else if (a == 6) {
+				} else if (randKomen == 6) {
 
 					indexIndo = 6;
 					indexEng = 6;
@@ -545,15 +545,15 @@ public class GMakananKesukaan : MonoBehaviour {
 			}
 			else if (tipeKomen =="semangat")   {
 				
-				var a = Random.Range(7, 9);
+				var randKomen = Random.Range(7, 9);
 			
-				if (a == 7) {
+				if (randKomen == 7) {
 	
 					indexIndo = 7;
 					indexEng = 7;
 					bobby.playAnimCode("bb113"+gameLang);
 	
-				} else if (a == 8) {
+				} else if (randKomen == 8) {
 	
 					indexIndo = 8;
 					indexEng = 8;
@@ -563,15 +563,15 @@ public class GMakananKesukaan : MonoBehaviour {
 			}
 			else if (tipeKomen =="keluar")   {
 				
-				var a = Random.Range(9, 11);
+				var randKomen = Random.Range(9, 11);
 			
-				if (a == 9) {
+				if (randKomen == 9) {
 	
 					indexIndo = 9;
 					indexEng = 9;
 					bobby.playAnimCode("bb115"+gameLang);
 	
-				} else if (a == 10) {
+				} else if (randKomen == 10) {
 	
 					indexIndo = 10;
 					indexEng = 10;
