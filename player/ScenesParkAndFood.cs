@@ -17,8 +17,7 @@ public static partial class Scenes
 		foreach (string a in new[] { "Anjing", "Ayam", "Beruang", "BeruangEng", "Burung", "Kambing", "Katak", "Kelinci", "Kucing",
 			"KucingEng", "Monyet", "Panda", "Semut", "SemutEng", "Singa", "Tikus", "Tupai", "Ulat" })
 		{
-			string n = a;
-			Engine.Prefabs["GMakananKesukaan/btnAnim" + n] = () => FoodButton("btnAnim" + n, n);
+			Engine.Prefabs["GMakananKesukaan/btnAnim" + a] = () => FoodButton("btnAnim" + a, a);
 		}
 		Engine.Prefabs["GMakananKesukaan/btnMakanan"] = () => FoodButton("btnMakanan", "Makanan");
 	}
