@@ -70,7 +70,6 @@ public class GMainTaman : MonoBehaviour {
 	public UIButton UIKotakTransparan;
 
 	
-	static Dictionary<string,int> bp ; 
 	// Use this for initialization
 	void Start () 
 	{

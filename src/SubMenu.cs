@@ -57,7 +57,6 @@ public class SubMenu : MonoBehaviour
 	// Dipakai untuk pengecekan buka tidaknya fitur pada menu in-app.
 	private bool isLock = true;
 
-	private static Dictionary<string, int> br;
 	
 	
 	
