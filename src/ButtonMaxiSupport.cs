@@ -171,10 +171,8 @@ public class ButtonMaxiSupport : MonoBehaviour {
 				if(i == pos)
 				{
 					tmpStr = AddItem(tmpStr, addString);
-					tmpStr = AddItem(tmpStr, part);
-				}else{
-					tmpStr = AddItem(tmpStr, part);
 				}
+				tmpStr = AddItem(tmpStr, part);
 			}
 		}
 		return tmpStr;

@@ -190,10 +190,8 @@ public class Module : MonoBehaviour {
 			tString=GetItemPos(sourceString,i);
 			if(i==pos){
 				newString=AddItem(newString,addString);
-				newString=AddItem(newString,tString);
-			}else{
-				newString=AddItem(newString,tString);
 			}
+			newString=AddItem(newString,tString);
 		}
 		return newString;
 	}
